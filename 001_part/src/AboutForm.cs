@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class AboutForm : Form {
 

@@ -1,6 +1,5 @@
 using galsaRio;
-using galsaRio.HtmlInformation;
-using galsaRio.Language;
+using static galsaRio.Language;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -330,8 +329,8 @@ public sealed class FlightEditForm : Form
 
     private void Btn_Save_Click(object sender, EventArgs e)
     {
-        // Every save marks the flight type with the club name from the language strings.
-        CurrentScheduleControl.Record.FlightType = Trans.VA_Name;
+        // Every save marks the flight type with the airline's name.
+        CurrentScheduleControl.Record.FlightType = App.VAName;
         CurrentScheduleControl.Record.FlightNumber = Txt_FlightNumber.Text.Trim();
         CurrentScheduleControl.Record.DepartureAirportIcao = Txt_Departure.Text.Trim();
         CurrentScheduleControl.Record.ArrivalAirportIcao = Txt_Arrival.Text.Trim();

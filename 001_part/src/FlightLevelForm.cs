@@ -3,8 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Drawing;
 using galsaRio;
-using galsaRio.HtmlInformation;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 /// <summary>
 /// Setup dialog for cruise level, aircraft and planned route, honouring the site's aircraft and

@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 /// <summary>
 /// A borderless log window that hides instead of closing, so one instance survives repeated open

@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 #endregion
 

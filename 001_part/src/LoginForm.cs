@@ -147,7 +147,7 @@ public sealed class LoginForm : System.Windows.Forms.Form
         App.Settings.Save();
 
         this.Hide();
-        MainForm2 MainForm = new MainForm2();
+        MainForm4 MainForm = new MainForm4();
         MainForm.Show();
     }
     #endregion

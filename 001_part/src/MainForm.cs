@@ -4,7 +4,7 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class MainForm : Form {
 

@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class MainForm4 : Form
 {
@@ -53,7 +53,7 @@ public sealed partial class MainForm4 : Form
         // The messages tab is removed only when both the pilot listing and chat are off. If either
         // is on, the tab stays and only the group that is off is hidden. Chat polling starts only
         // when chat is enabled.
-        if (!SiteControlledOptions.SiteOption_OnlinePilotListing && !SiteControlledOptions.SiteOption_ChatFunction) { mainTabs.TabPages.Remove(messagesTab); } if (!SiteControlledOptions.SiteOption_OnlinePilotListing) { messagesGroup.Visible = false; } if (!SiteControlledOptions.SiteOption_ChatFunction) { Groupbox_Chat.Visible = false; } else { CheckFor_ChatMessages(); }
+        if (!SiteControlledOptions.SiteOption_OnlinePilotListing && !SiteControlledOptions.SiteOption_ChatFunction) { mainTabs.TabPages.Remove(messagesTab); } if (!SiteControlledOptions.SiteOption_OnlinePilotListing) { messagesGroup.Visible = false; } if (!SiteControlledOptions.SiteOption_ChatFunction) { messagesActionGroup.Visible = false; } else { CheckFor_ChatMessages(); }
         if (!SiteControlledOptions.SiteOption_WebBrowser_Switch) { mainTabs.TabPages.Remove(mapTab); }
         if (!Options.Option_Progess_Bar) { progressGroup.Visible = false; }
         if (!Options.Option_Flight_Mapping) { mainTabs.TabPages.Remove(splitTab); }
@@ -309,7 +309,7 @@ public sealed partial class MainForm4 : Form
 
         columnGroup.Text = Trans.GroupBox_Data;
         columnButton2.Text = Trans.Button_Refresh;
-        Button_Recovery.Text = Trans.Button_View;
+        columnButton1.Text = Trans.Button_View;
 
         // Online Pilots Tab
         messagesTab.Text = Trans.TabTitle_Online;
@@ -323,7 +323,7 @@ public sealed partial class MainForm4 : Form
         messagesGrid.Columns[4].HeaderText = Trans.Time;
         messagesGrid.Columns[5].HeaderText = Trans.Distance;
         messagesGrid.Columns[6].HeaderText = Trans.Phase;
-        Groupbox_Chat.Text = Trans.Chat;
+        messagesActionGroup.Text = Trans.Chat;
         messagesButton3.Text = Trans.Send;
         messagesButton2.Text = Trans.Connect;
         messagesButton1.Text = Trans.Disconnect;
@@ -411,7 +411,7 @@ public sealed partial class MainForm4 : Form
         gridViewTwo.Columns[2].HeaderText = Trans.Title;
         gridViewTwo.Columns[3].HeaderText = Trans.Date;
         gridViewTwo.Columns[4].HeaderText = Trans.Delete;
-        Groupbox_Active_Pilots.Text = Trans.ActivePilots;
+        gridGroup1.Text = Trans.ActivePilots;
         gridGroup2.Text = Trans.InBox;
         gridGroup3.Text = Trans.Messages;
         gridControlGroup.Text = Trans.NewMessage;
@@ -467,7 +467,7 @@ public sealed partial class MainForm4 : Form
         detailLabel29.Text = Trans.FuelUsed + ":";
         detailLabel17.Text = Trans.Gross + ":";
         detailLabel32.Text = Trans.LandingRate + ":";
-        Column_Log_Load.Text = Trans.LoadLabel + ":";
+        detailLabel23.Text = Trans.LoadLabel + ":";
         historyLabel2.Text = Trans.Pending;
         detailLabel21.Text = Trans.PilotPay + ":";
         detailLabel28.Text = Trans.PricePer + ":";

@@ -2,7 +2,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class MainForm4 : Form
 {
@@ -21,7 +21,7 @@ public sealed partial class MainForm4 : Form
                 Article article = a;
                 CrossThread.UIThread(this, delegate()
                 {
-                    toolGrid.Rows.Add(new object[] { article.ID.ToString(), article.Title, article.AuthorName, article.PostedDate });
+                    toolGrid.Rows.Add(new object[] { article.ID.ToString(), article.Date, article.Title, article.Author });
                 });
             }
             CrossThread.UIThread(this, new Action(ShowSchedulesGridScrollbar));
@@ -75,7 +75,7 @@ public sealed partial class MainForm4 : Form
                 Bid bid = b;
                 CrossThread.UIThread(this, delegate()
                 {
-                    exportGrid.Rows.Add(new object[] { bid.ID.ToString(), bid.FlightNumber, bid.DepartureAirport, bid.ArrivalAirport, bid.Aircraft.Icao, bid.FlightTime });
+                    exportGrid.Rows.Add(new object[] { bid.ID.ToString(), bid.FlightNumber, bid.Equipment.Icao, bid.DepartureAirportIcao, bid.ArrivalAirportIcao, bid.FlightTime_Scheduled });
                 });
             }
             CrossThread.UIThread(this, new Action(ShowAirportsGridScrollbar));
@@ -132,11 +132,11 @@ public sealed partial class MainForm4 : Form
             {
                 speedBox6.Text = exportGrid.SelectedRows[0].Cells[1].Value.ToString();
                 // FlightNumberSearch is forced on only for this lookup and then put back to the
-                // user's value. If UpdateCargoLimit throws, the restore line is skipped and the
+                // user's value. If the lookup throws, the restore line is skipped and the
                 // setting stays on.
                 bool flightNumberSearch = App.Settings.FlightNumberSearch;
                 App.Settings.FlightNumberSearch = true;
-                this.UpdateCargoLimit(sender, e as MouseEventArgs);
+                this.OnFlightDataClick(sender, e);
                 App.Settings.FlightNumberSearch = flightNumberSearch;
             }
             catch
@@ -171,7 +171,7 @@ public sealed partial class MainForm4 : Form
                 Schedule schedule = s;
                 CrossThread.UIThread(this, delegate()
                 {
-                    statusGrid.Rows.Add(new object[] { schedule.ID.ToString(), schedule.FlightNumber, schedule.AirportDeparture.Icao, schedule.AirportArrival.Icao, schedule.Equipment.Icao, schedule.FlightTime_Scheduled });
+                    statusGrid.Rows.Add(new object[] { schedule.ID.ToString(), schedule.FlightNumber, schedule.Equipment.Icao, schedule.AirportDeparture.Icao, schedule.AirportArrival.Icao, schedule.FlightTime_Scheduled });
                 });
             }
             CrossThread.UIThread(this, new Action(ShowHistoryGridScrollbar));
@@ -300,7 +300,7 @@ public sealed partial class MainForm4 : Form
                 else acceptedPic = ImageResources.LoadBitmap58();
                 CrossThread.UIThread(this, delegate()
                 {
-                    historyGrid.Rows.Add(new object[] { v.ID, acceptedPic, v.FlightNumber, v.SubmitDate, v.FlightTime, v.DepIcao, v.ArrIcao });
+                    historyGrid.Rows.Add(new object[] { v.PirepId, v.FlightNumber, v.DepIcao, v.ArrIcao, v.Equipment.Icao, v.FlightTime, v.LandingRate, v.FuelUsed, v.SubmitDate, acceptedPic });
                 });
             }
             CrossThread.UIThread(this, new Action(ShowPirepGridScrollbar));
@@ -355,7 +355,7 @@ public sealed partial class MainForm4 : Form
         detailLabel30.Text = log.LandingRate + Abbreviations.FeetPerMinute;
         // The stored log text has one separator swapped for another before it is shown in the text
         // box.
-        logTextBox.Text = log.Log.Replace(StringTable.GetString(-1115393027), StringTable.GetString(-1115393083));
+        detailBox.Text = log.Log.Replace(StringTable.GetString(-1115393027), StringTable.GetString(-1115393083));
         if (log.Accepted == 0)
         {
             statusBarLogo.Image = ImageResources.LoadBitmap59();
@@ -391,7 +391,7 @@ public sealed partial class MainForm4 : Form
         detailLabel35.Text = data;
         detailLabel33.Text = data;
         detailLabel30.Text = data;
-        logTextBox.Text = string.Empty;
+        detailBox.Text = string.Empty;
         // Clearing puts back the same status image used for Accepted == 1.
         statusBarLogo.Image = ImageResources.LoadBitmap57();
         historyPanel2.Visible = false;
@@ -451,7 +451,7 @@ public sealed partial class MainForm4 : Form
             {
                 // Copied per iteration so each delegate adds its own user.
                 User v = u;
-                CrossThread.UIThread(this, delegate() { gridView.Rows.Add(v.ID, v.PilotName, v.FlightsFlown, v.Hours); });
+                CrossThread.UIThread(this, delegate() { gridView.Rows.Add(v.ID, v.PilotCode, v.FirstName, v.LastName); });
             }
         }
         CrossThread.UIThread(this, new Action(EnableMessageControls));
@@ -466,7 +466,7 @@ public sealed partial class MainForm4 : Form
             {
                 // Copied per iteration so each delegate adds its own message.
                 PrivateMessage pm = m;
-                CrossThread.UIThread(this, delegate() { gridViewTwo.Rows.Add(pm.ID, pm.PilotName, pm.PostedDate, pm.Title); });
+                CrossThread.UIThread(this, delegate() { gridViewTwo.Rows.Add(pm.ID, pm.From_Name, pm.Title, pm.Date); });
             }
             CrossThread.UIThread(this, new Action(ShowMessagesGridScrollbar));
         }

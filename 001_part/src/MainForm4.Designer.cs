@@ -928,7 +928,7 @@ public sealed partial class MainForm4 : Form
 	private void EnableMessageControls()
 	{
 		this.gridView.Enabled = true;
-		this.gridActionButton.Enabled = true;
+		this.gridButton1.Enabled = true;
 		this.gridGroup2.Enabled = true;
 		this.gridControlGroup.Enabled = true;
 		this.gridView.ScrollBars = ScrollBars.Vertical;

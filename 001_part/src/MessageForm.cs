@@ -2,7 +2,7 @@ using System.Windows.Forms;
 using System.Drawing;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class MessageForm : Form {
 

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class NewsForm : Form {
 

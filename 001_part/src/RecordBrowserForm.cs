@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 public sealed partial class RecordBrowserForm : Form
 {

@@ -1,6 +1,6 @@
 using kACARSII_CustomControls;
 using galsaRio;
-using galsaRio.Language;
+using static galsaRio.Language;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using galsaRio;
 using kACARSII_CustomControls;
-using galsaRio.Language;
+using static galsaRio.Language;
 
 /// <summary>
 /// Settings window that edits the shared SoundControl.SoundFile object in place. Every choose,
@@ -2541,6 +2541,7 @@ public sealed class SoundSettingsForm : Form
 
     private void RefreshVolume()
     {
+        volumeControl.VolumeMediaPlayer = App.Settings.Volume * 10;
     }
 
     /// <summary>

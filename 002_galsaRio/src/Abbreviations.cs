@@ -10,6 +10,17 @@ namespace galsaRio
         /// </summary>
         public static string DegreeSymbol = "°";
 
+        public static string Space = " ";
+        public static string SpaceWord = " ";
+        public static string Colon = ":";
+        public static string Comma = ", ";
+        public static string Hyphen = "-";
+        public static string EqualsSign = " = ";
+        public static string OpenBrackets = "[";
+        public static string OpenBracketsPC = "[PC ";
+        public static string ClosingBracketsLocal = " L] ";
+        public static string ClosingBracketsZulu = " Z] ";
+
         /// <summary>
         /// Degree_F
         /// </summary>

@@ -181,7 +181,7 @@ namespace galsaRio
         {
             e.Result = Communication.SendXMLToURL(
                 App.Settings.URL + App.UrlExtention,
-                XMLControl.GenerateXML("GetAircraft")).Data;
+                XMLControl.XmlInterface("GetAircraft")).Data;
         }
 
         /// <summary>

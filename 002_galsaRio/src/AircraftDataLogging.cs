@@ -28,9 +28,9 @@ namespace galsaRio
 
             // The site option picks the unit; the user's display setting is not used here.
             if (SiteControlledOptions.SiteOption_FuelDisplay_Kgs)
-                LogControl.Log("Aircraft weight: " + FS_Handler.Aircraft_Weight_Kgs.ToString(FormatString.DoubleFormat) + Abbreviations.Kilograms);
+                LogControl.Add("Aircraft weight: " + FS_Handler.Aircraft_Weight_Kgs.ToString(FormatString.DoubleFormat) + Abbreviations.Kilograms);
             else
-                LogControl.Log("Aircraft weight: " + FS_Handler.Aircraft_Weight_Lbs.ToString(FormatString.DoubleFormat) + Abbreviations.Pounds);
+                LogControl.Add("Aircraft weight: " + FS_Handler.Aircraft_Weight_Lbs.ToString(FormatString.DoubleFormat) + Abbreviations.Pounds);
         }
         #endregion
     }

@@ -163,7 +163,7 @@ namespace galsaRio
             if (!Log_AircraftDoors)
                 return;
 
-            LogControl.Log(door_msg);
+            LogControl.Add(door_msg);
         }
         #endregion
     }

@@ -147,7 +147,7 @@ namespace galsaRio
         {
             e.Result = Communication.SendXMLToURL(
                 App.Settings.URL + App.UrlExtention,
-                XMLControl.GenerateXML("GetAirlines")).Data;
+                XMLControl.XmlInterface("GetAirlines")).Data;
         }
 
         /// <summary>

@@ -14,8 +14,8 @@ namespace galsaRio
     /// </summary>
     public static class AirportControl
     {
-        static String airportFolder = App.BaseFolder + Base16andBase32.f + "Airport" + Base16andBase32.f;
-        static String airportFile = airportFolder + Base16andBase32.f + App.DataFilePrefix + "AIRPORTS.txt";
+        static String airportFolder = App.BaseFolder + App.Routine_Forward + "Airport" + App.Routine_Forward;
+        static String airportFile = airportFolder + App.Routine_Forward + App.DataFilePrefix + "AIRPORTS.txt";
         static System.Timers.Timer distanceTimer = new System.Timers.Timer();
         public static List<Airport> Records = new List<Airport>();
         static Int32 retryCount;
@@ -106,7 +106,7 @@ namespace galsaRio
         /// Runs on a background thread. An exception here leaves args.Result unusable in the
         /// completed handler.
         /// </summary>
-        static void Worker_DoWork(Object sender, DoWorkEventArgs args) { args.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.bxx("Airport_List")).Data; }
+        static void Worker_DoWork(Object sender, DoWorkEventArgs args) { args.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface("Airport_List")).Data; }
 
         static void Worker_RunWorkerCompleted(Object sender, RunWorkerCompletedEventArgs args)
         {

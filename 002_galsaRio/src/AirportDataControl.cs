@@ -239,7 +239,7 @@ namespace galsaRio
 			}
 
 			// Log Runway.
-			LogControl.Write(Language.Trans.Runway + ": " + _Name);
+			LogControl.Add(Language.Trans.Runway + ": " + _Name);
 		}
 		public static void Log_Closest()
 		{
@@ -253,18 +253,18 @@ namespace galsaRio
 				if (LogControl.CondensedLogs)
 				{
 					// Use Site Control Setting
-					if (SiteControlledOptions.SiteOption_FuelDisplay_Kgs) { LogControl.Write(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
-					else { LogControl.Write(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
+					if (SiteControlledOptions.SiteOption_FuelDisplay_Kgs) { LogControl.Add(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
+					else { LogControl.Add(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
 				}
 				else
 				{
 					// In the non-condensed form the airport and the distance are written as two
 					// separate log entries.
-					LogControl.Write(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao);
+					LogControl.Add(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao);
 
 					// Use Site Control Setting
-					if (SiteControlledOptions.SiteOption_FuelDisplay_Kgs) { LogControl.Write(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
-					else { LogControl.Write(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
+					if (SiteControlledOptions.SiteOption_FuelDisplay_Kgs) { LogControl.Add(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
+					else { LogControl.Add(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
 				}
 			}
 			else
@@ -273,16 +273,16 @@ namespace galsaRio
 				if (LogControl.CondensedLogs)
 				{
 					// Use Local Setting
-					if (App.Settings.FuelDisplay == 2) { LogControl.Write(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
-					else { LogControl.Write(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
+					if (App.Settings.FuelDisplay == 2) { LogControl.Add(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
+					else { LogControl.Add(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao + Environment.NewLine + Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
 				}
 				else
 				{
-					LogControl.Write(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao);
+					LogControl.Add(Language.Trans.NearestAirport + ": " + AirportControl.Closest.Icao);
 
 					// Use Local Setting
-					if (App.Settings.FuelDisplay == 2) { LogControl.Write(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
-					else { LogControl.Write(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
+					if (App.Settings.FuelDisplay == 2) { LogControl.Add(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer); }
+					else { LogControl.Add(Language.Trans.Distance + ": " + AirportControl.Closest.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile); }
 				}
 			}
 		}
@@ -290,8 +290,8 @@ namespace galsaRio
 		{
 			if (!Log_SurfaceCondition) { return; }
 
-			LogControl.Write(Language.Trans.Ground_Surface + ": " + FS_Handler.Ground_Surface);
-			LogControl.Write(Language.Trans.Ground_Condition + ": " + FS_Handler.Ground_Surface_Condition);
+			LogControl.Add(Language.Trans.Ground_Surface + ": " + FS_Handler.Ground_Surface);
+			LogControl.Add(Language.Trans.Ground_Condition + ": " + FS_Handler.Ground_Surface_Condition);
 		}
 		public static void Log_Gate()
 		{
@@ -312,7 +312,7 @@ namespace galsaRio
 			}
 
 			// Log Gate.
-			LogControl.Write(Language.Trans.Gate + ": " + _Nearest_Gate);
+			LogControl.Add(Language.Trans.Gate + ": " + _Nearest_Gate);
 		}
 		public static string Folder { get { return m_Folder; } set { m_Folder = value; } }
 

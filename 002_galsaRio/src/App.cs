@@ -31,6 +31,16 @@ namespace galsaRio
 
 		#region Constants
 		/// <summary>
+		/// Separator between a folder and a file in the program's paths.
+		/// </summary>
+		public const string Routine_Forward = @"\";
+
+		/// <summary>
+		/// Folder of the log files, under BaseFolder.
+		/// </summary>
+		public const string Routine_Log = "Logs";
+
+		/// <summary>
 		/// Static initializers run in textual order, so _AppName is still null here. The null
 		/// fallback in ApplicationName supplies the name. Later changes to ApplicationName do not
 		/// change this path.

@@ -37,6 +37,11 @@ namespace galsaRio
 		public string URL = String.Empty;
 
 		/// <summary>
+		/// Address of the METAR service; the airport's ICAO code is appended to it.
+		/// </summary>
+		public string MetarURL = @"http://metar.example/metar.php?ICAO=";
+
+		/// <summary>
 		/// Default Language to use
 		/// </summary>
 		public string Language = "en";
@@ -75,6 +80,11 @@ namespace galsaRio
 		/// Shows FS Errors
 		/// </summary>
 		public bool ViewFSErrors = false;
+
+		/// <summary>
+		/// The simulator link in use; empty for the default, Microsoft SimConnect.
+		/// </summary>
+		public string FS = String.Empty;
 
 		/// <summary>
 		/// Stores Fuel Display Setting 1 = LBS, 2 = KG

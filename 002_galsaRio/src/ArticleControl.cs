@@ -87,7 +87,7 @@ namespace galsaRio {
 
 
         private static void bckWorkSetoutArticles_DoWork(object sender, DoWorkEventArgs e) {
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.CreateXML_Copyright("article.listatomfeed")).Data;
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface("article.listatomfeed")).Data;
         }
         private static void bckWorkSetoutArticles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             Set_Highlights((string)e.Result);

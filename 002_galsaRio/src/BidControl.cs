@@ -85,7 +85,7 @@ namespace galsaRio{
         }
 
         private static void bckWorkSetout_DoWork(object sender, DoWorkEventArgs e) {
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.CreateXML_Copyright("bid.list")).Data;
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface("bid.list")).Data;
         }
 
         /// <summary>

@@ -64,6 +64,16 @@ namespace galsaRio
         public static bool IsResume { get { return _IsResume(); } }
         internal static bool _IsResume() { return IsResumeStatus; }
         internal static void _IsResume(bool value) { IsResumeStatus = value; }
+
+        /// <summary>
+        /// Readies the counters for a flight restored from its saved state: the next Start resumes
+        /// it, and the first counted second keeps the restored departure time and fuel.
+        /// </summary>
+        internal static void StartFlightTimeCounter(bool resume)
+        {
+            _IsResume(resume);
+            _FirstStart(resume);
+        }
         #endregion Enum (FlightTimer)
 
         #region Functions (FlightTimer)
@@ -154,52 +164,52 @@ namespace galsaRio
                 {
                     FS_FlightTime._FirstStart();
                 }
-                LogControl.Log_Blank("// " + Language.Trans.FlightOpened + " //");
-                LogControl.Log_Blank(App.ApplicationName + ": " + System.Windows.Forms.Application.ProductVersion.ToString());
+                LogControl.Add("// " + Language.Trans.FlightOpened + " //");
+                LogControl.Add(App.ApplicationName + ": " + System.Windows.Forms.Application.ProductVersion.ToString());
 
-                LogControl.Log_Blank(Language.Trans.SimulatorVersion + ": " + FS_Handler.Simulator_Version);
+                LogControl.Add(Language.Trans.FsVersion + ": " + FS_Handler.Simulator_Version);
 
                 // When the simulator version equals Simulator_DirectX, no FSUIPC version is
                 // logged, only the "unknown" note.
                 if (FS_Handler.Simulator_Version != FS_Handler.Simulator_DirectX)
                 {
-                    LogControl.Log_Blank(Language.Trans.FSUIPCVersion + ": " + FS_Handler.FSUIPC_Version.ToString());
+                    LogControl.Add(Language.Trans.FSUIPCVersion + ": " + FS_Handler.FSUIPC_Version.ToString());
                 }
                 else
                 {
-                    LogControl.Log_Blank(Language.Trans.FSUIPCUnknown);
+                    LogControl.Add(Language.Trans.FSUIPCUnknown);
                 }
 
-                LogControl.Log_Blank(Language.Trans.FlightNumber + ": " + CurrentScheduleControl.Record.FlightNumber);
-                LogControl.Log_Blank(Language.Trans.Aircraft + ": " + FS_Handler.Aircraft_Title);
-                LogControl.Log_Blank(Language.Trans.Model + ": " + FS_Handler.Aircraft_Model);
-                LogControl.Log_Blank(Language.Trans.Type + ": " + FS_Handler.Aircraft_Type);
-                LogControl.Log_Blank(Language.Trans.Departure + ": " + CurrentScheduleControl.Record.DepartureAirportIcao);
-                LogControl.Log_Blank(Language.Trans.Arrival + ": " + CurrentScheduleControl.Record.ArrivalAirportIcao);
-                LogControl.Log_Blank(Language.Trans.FlightLevel + ": " + CurrentScheduleControl.Record.FlightLevel);
-                LogControl.Log_Blank(Language.Trans.FlightType + ": " + CurrentScheduleControl.Record.FlightType);
+                LogControl.Add(Language.Trans.FlightNumber + ": " + CurrentScheduleControl.Record.FlightNumber);
+                LogControl.Add(Language.Trans.Aircraft + ": " + FS_Handler.Aircraft_Title);
+                LogControl.Add(Language.Trans.Model + ": " + FS_Handler.Aircraft_Model);
+                LogControl.Add(Language.Trans.Type + ": " + FS_Handler.Aircraft_Type);
+                LogControl.Add(Language.Trans.Departure + ": " + CurrentScheduleControl.Record.DepartureAirportIcao);
+                LogControl.Add(Language.Trans.Arrival + ": " + CurrentScheduleControl.Record.ArrivalAirportIcao);
+                LogControl.Add(Language.Trans.FlightLevel + ": " + CurrentScheduleControl.Record.FlightLevel);
+                LogControl.Add(Language.Trans.FlightType + ": " + CurrentScheduleControl.Record.FlightType);
 
                 if(CurrentScheduleControl.Record.FlightType == "Cargo")
                 {
-                    LogControl.Log_Blank(Language.Trans.Cargo + ": " + CurrentScheduleControl.Record.LoadCargo);
+                    LogControl.Add(Language.Trans.Cargo + ": " + CurrentScheduleControl.Record.LoadCargo);
                 }
                 else
                 {
-                    LogControl.Log_Blank(Language.Trans.Passengers + ": " + CurrentScheduleControl.Record.LoadPassengers);
+                    LogControl.Add(Language.Trans.Passengers + ": " + CurrentScheduleControl.Record.LoadPassengers);
                 }
 
-                LogControl.Log_Blank(Language.Trans.FOB + ": " + FuelControl.FuelOnBoard_String());
+                LogControl.Add(Language.Trans.FOB + ": " + FuelControl.FuelOnBoard_String());
 
                 if (Options.Option_Position_Check && CurrentScheduleControl.Record.FlightType != "PIREP")
                 {
                     // A FuelDisplay value of 2 selects kilometres; any other value logs miles.
                     if (App.Settings.FuelDisplay == 2)
                     {
-                        LogControl.Log_Blank(Language.Trans.DistanceToDeparture + ": " + CurrentScheduleControl.Record.AirportDeparture.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer);
+                        LogControl.Add(Language.Trans.DistanceToDeparture + ": " + CurrentScheduleControl.Record.AirportDeparture.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer);
                     }
                     else
                     {
-                        LogControl.Log_Blank(Language.Trans.DistanceToDeparture + ": " + CurrentScheduleControl.Record.AirportDeparture.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile);
+                        LogControl.Add(Language.Trans.DistanceToDeparture + ": " + CurrentScheduleControl.Record.AirportDeparture.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile);
                     }
                 }
 
@@ -212,14 +222,14 @@ namespace galsaRio
             }
             else
             {
-                LogControl.Log_Blank("// " + Language.Trans.FlightResumed + " //");
+                LogControl.Add("// " + Language.Trans.FlightResumed + " //");
             }
 
             // These notes are written on both new and resumed flights, even when the site does not
             // block the setting.
-            if (FS_Handler.CrashDetection) { LogControl.Log_Blank(Language.Trans.DetectionCompatTurnedOn); }
-            if (FS_Handler.CrashDetectionAircraft) { LogControl.Log_Blank(Language.Trans.DetectionCompatTurnedOnAircraft); }
-            if (FS_Handler.UnlimitedFuel) { LogControl.Log_Blank(Language.Trans.UnlimitedFuelDetected); }
+            if (FS_Handler.CrashDetection) { LogControl.Add(Language.Trans.DetectionCompatTurnedOn); }
+            if (FS_Handler.CrashDetectionAircraft) { LogControl.Add(Language.Trans.DetectionCompatTurnedOnAircraft); }
+            if (FS_Handler.UnlimitedFuel) { LogControl.Add(Language.Trans.UnlimitedFuelDetected); }
 
             if (Options.Option_Flight_Mapping)
                 RouteControl.ParseRoute();
@@ -252,7 +262,7 @@ namespace galsaRio
                 if (!SiteControlledOptions.SiteOption_AllowIgnorePositionCheck)
                     if (!AircraftPosition.CheckPosition(true)) { return Language.Trans.AircraftPositionError; }
 
-            LogControl.Log_Blank();
+            LogControl.Add("");
 
             if (Options.Option_Position_Check)
             {
@@ -260,11 +270,11 @@ namespace galsaRio
                 {
                     if (App.Settings.FuelDisplay == 2)
                     {
-                        LogControl.Log_Blank(Language.Trans.DistanceToArrival + ": " + CurrentScheduleControl.Record.AirportArrival.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer);
+                        LogControl.Add(Language.Trans.DistanceToArrival + ": " + CurrentScheduleControl.Record.AirportArrival.DistanceAwayKilometers.ToString(FormatString.DoubleFormat) + Abbreviations.Kilometer);
                     }
                     else
                     {
-                        LogControl.Log_Blank(Language.Trans.DistanceToArrival + ": " + CurrentScheduleControl.Record.AirportArrival.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile);
+                        LogControl.Add(Language.Trans.DistanceToArrival + ": " + CurrentScheduleControl.Record.AirportArrival.DistanceAwayMiles.ToString(FormatString.DoubleFormat) + Abbreviations.Mile);
                     }
                 }
             }
@@ -273,37 +283,37 @@ namespace galsaRio
 
             LogControl.Log_Note(Language.Trans.FlightCompleted);
 
-            LogControl.Log_Blank(Language.Trans.Aircraft + ": " + FS_Handler.Aircraft_Title);
-            LogControl.Log_Blank(Language.Trans.Model + ": " + FS_Handler.Aircraft_Model);
-            LogControl.Log_Blank(Language.Trans.Type + ": " + FS_Handler.Aircraft_Type);
+            LogControl.Add(Language.Trans.Aircraft + ": " + FS_Handler.Aircraft_Title);
+            LogControl.Add(Language.Trans.Model + ": " + FS_Handler.Aircraft_Model);
+            LogControl.Add(Language.Trans.Type + ": " + FS_Handler.Aircraft_Type);
 
-            LogControl.Log_Blank(Language.Trans.FOB + ": " + FuelControl.FuelOnBoard_String());
-            LogControl.Log_Blank(Language.Trans.FuelUsed + ": " + FuelControl.FuelUsed());
+            LogControl.Add(Language.Trans.FOB + ": " + FuelControl.FuelOnBoard_String());
+            LogControl.Add(Language.Trans.FuelUsed + ": " + FuelControl.FuelUsed());
 
-            LogControl.Log_Blank(Language.Trans.FlightTime + ": " + FS_FlightTime.Time);
-            LogControl.Log_Blank(Language.Trans.FlightTimeDawn + ": " + FS_FlightTime.Time_Dawn);
-            LogControl.Log_Blank(Language.Trans.FlightTimeDay + ": " + FS_FlightTime.Time_Day);
-            LogControl.Log_Blank(Language.Trans.FlightTimeDusk + ": " + FS_FlightTime.Time_Dusk);
-            LogControl.Log_Blank(Language.Trans.FlightTimeNight + ": " + FS_FlightTime.Time_Night);
+            LogControl.Add(Language.Trans.FlightTime + ": " + FS_FlightTime.Time);
+            LogControl.Add(Language.Trans.FlightTimeDawn + ": " + FS_FlightTime.Time_Dawn);
+            LogControl.Add(Language.Trans.FlightTimeDay + ": " + FS_FlightTime.Time_Day);
+            LogControl.Add(Language.Trans.FlightTimeDusk + ": " + FS_FlightTime.Time_Dusk);
+            LogControl.Add(Language.Trans.FlightTimeNight + ": " + FS_FlightTime.Time_Night);
 
             if (SiteControlledOptions.SiteOption_MultiLanding)
             {
-                LogControl.Log_Blank(Language.Trans.TotalLandings + ": " + FlightStatus.LandingCount.ToString());
+                LogControl.Add(Language.Trans.TotalLandings + ": " + FlightStatus.LandingCount.ToString());
             }
 
             if (Options.Option_AFK)
             {
-                LogControl.Log_Blank(Language.Trans.AFKAttempts + ": " + AFKControl.Attempts);
+                LogControl.Add(Language.Trans.AFKAttempts + ": " + AFKControl.Attempts);
                 // Integer division truncates, so 119 AFK seconds are logged as 1 minute.
-                LogControl.Log_Blank(Language.Trans.AFKMinutes + ": " + (AFKControl.Total / 60));
+                LogControl.Add(Language.Trans.AFKMinutes + ": " + (AFKControl.Total / 60));
             }
 
-            LogControl.Log_Blank(Language.Trans.MaxSimRate + ": " + SimRateControl.Max.ToString() + "x");
+            LogControl.Add(Language.Trans.MaxSimRate + ": " + SimRateControl.Max.ToString() + "x");
 
             ScoringControl.Finish();
 
-            LogControl.Log_Blank(App.ApplicationName + ": " + System.Windows.Forms.Application.ProductVersion.ToString());
-            LogControl.Log_Blank("// " + Language.Trans.FlightClosed + " //");
+            LogControl.Add(App.ApplicationName + ": " + System.Windows.Forms.Application.ProductVersion.ToString());
+            LogControl.Add("// " + Language.Trans.FlightClosed + " //");
 
             PositionReportControl.Create();
             LiveUpdateControl.Send();

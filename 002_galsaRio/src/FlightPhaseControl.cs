@@ -1,4 +1,4 @@
-using Language;
+using static galsaRio.Language;
 using System;
 using System.Windows;
 using System.Windows.Forms;

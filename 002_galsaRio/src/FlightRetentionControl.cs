@@ -135,7 +135,7 @@ namespace galsaRio
             //Trigger a simulator save also so we can attempt to load it
             FSSaveFile(rd.FlightNumber);
 
-            LogControl.AddSingleMessage(Language.Trans.Recovery + b.aw(-1925274182) + Language.Trans.FlightSaved);
+            LogControl.Add(Language.Trans.Recovery + b.aw(-1925274182) + Language.Trans.FlightSaved);
             return true;
         }
         public static bool Load(string path)
@@ -666,6 +666,7 @@ namespace galsaRio
         public static string TimeFormat = b.aw(-1925269944);
         public static string BlankFormat = b.aw(-1925269829);
         public static string DateFormat = b.aw(-1925269833);
+        public static string BasicFormatting_BackToBack = "{0:HH:mm:ss}";
     }
     /// <summary>
     /// Handles the form position in the combined assemblies

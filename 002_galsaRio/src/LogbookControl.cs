@@ -326,7 +326,7 @@ namespace galsaRio
         }
         private static void bw_Acars_DoWork(object sender, DoWorkEventArgs e)
         {
-            string xml = XMLControl.Make_XML(XMLProperties.LogbookMessageType);
+            string xml = XMLControl.XmlInterface(XMLProperties.LogbookMessageType);
             // Only the response body string is passed on to Parse.
             e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, xml).Data;
         }

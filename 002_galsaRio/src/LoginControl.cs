@@ -215,9 +215,9 @@ namespace galsaRio
         private static void backgroundDoLogin_DoWork(object sender, DoWorkEventArgs e)
         {
             // Runs on a thread-pool thread. The CommReturn from SendXMLToURL becomes e.Result and
-            // is read back in RunWorkerCompleted. The request carries the stored username,
-            // password, client version and this machine's MAC address.
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlLogin(galsaRio.Communication.LoginUsername, galsaRio.Communication.LoginPassword, galsaRio.App.Settings.Version, galsaRio.Helpers.GetMACAddress()));
+            // is read back in RunWorkerCompleted. The request carries the stored pilot ID,
+            // password and client version.
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface(XMLConstants.LOGIN));
         }
 
         //Background worker notification that login has completed
@@ -228,11 +228,17 @@ namespace galsaRio
             // controls.
             CommReturn Response = (CommReturn)e.Result;
 
+            // A transport-level error ends processing here. No message is raised and IsLoggedIn is
+            // left untouched.
+            if (Response.Error == true)
+            {
+                NotifyLoginChanged(Response);
+                return;
+            }
+
             //Define the XML Document for the response
             XmlDocument results = new XmlDocument();
 
-            // The body is parsed before Response.Error is checked, so Response.Data must be
-            // well-formed XML even on an error response, or LoadXml throws here.
             results.LoadXml(Response.Data);
 
             // Every tag is looked up by name anywhere in the document. Check_XML with index 0
@@ -337,14 +343,6 @@ namespace galsaRio
             XmlNodeList logEngineReverse = results.GetElementsByTagName("logEngineReverse");
             XmlNodeList logAutoPilotSwitch = results.GetElementsByTagName("logAutoPilotSwitch");
 
-            // A transport-level error ends processing here. No message is raised and IsLoggedIn is
-            // left untouched.
-            if (Response.Error == true)
-            {
-                NotifyLoginChanged(Response);
-                return;
-            }
-
             // Order of checks matters. Bad credentials and bans are handled before the version
             // check, so neither one ever triggers an update prompt.
             if (Helpers.Check_XML(theStatus, 0) == "failed")
@@ -407,7 +405,7 @@ namespace galsaRio
             if (Helpers.Check_XML(theStatus, 0) == "success")
             {
                 //Set up the data for the user
-                UserdataControl.SetUpData(Response.Data);
+                UserdataControl.ReadData_Profile(Response.Data);
 
                 //Utilize the sessionKey
                 Communication.SessionKey = Helpers.Check_XML(sessionKey, 0);
@@ -429,10 +427,10 @@ namespace galsaRio
                 SiteControlledOptions.SiteOption_OnlinePilotListing = (Helpers.Check_XML(SiteOption_OnlinePilotListing, 0) == "success" ? true : false);
                 SiteControlledOptions.SiteOption_Divert_AirportList = (Helpers.Check_XML(SiteOption_Divert_AirportList, 0) == "success" ? true : false);
                 SiteControlledOptions.SiteOption_MultipleAirlines = (Helpers.Check_XML(SiteOption_MultipleAirlines, 0) == "success" ? true : false);
-                // Numeric settings go through StringInTo_Integer. What a missing or non-numeric
-                // tag becomes depends on that helper.
-                SiteControlledOptions.SiteOption_LoadFactor = Helpers.StringInTo_Integer(Helpers.Check_XML(SiteOption_LoadFactor, 0));
-                SiteControlledOptions.SiteOption_LoadVariation = Helpers.StringInTo_Integer(Helpers.Check_XML(SiteOption_LoadVariation, 0));
+                // Numeric settings go through StringInTo_Integer, the load fractions through
+                // StringInTo_Double. What a missing or non-numeric tag becomes depends on that helper.
+                SiteControlledOptions.SiteOption_LoadFactor = Helpers.StringInTo_Double(Helpers.Check_XML(SiteOption_LoadFactor, 0));
+                SiteControlledOptions.SiteOption_LoadVariation = Helpers.StringInTo_Double(Helpers.Check_XML(SiteOption_LoadVariation, 0));
                 SimRateControl.StopAccel = (Helpers.Check_XML(SiteOption_StopAccel, 0) == "success" ? true : false);
                 SiteControlledOptions.SiteOption_AircraftFile = (Helpers.Check_XML(SiteOption_AircraftFile, 0) == "success" ? true : false);
                 SiteControlledOptions.SiteOption_AirlineFile = (Helpers.Check_XML(SiteOption_AirlineFile, 0) == "success" ? true : false);

@@ -62,9 +62,9 @@ namespace galsaRio
         {
             // The ICAO code is appended as is, with no escaping, so it must already be a plain
             // airport code.
-            String messageURL = @"http://metar.example/metar.php?ICAO=" + icao; // URL to the METAR service
+            String messageURL = App.Settings.MetarURL + icao; // URL to the METAR service
 
-            ActionResponse response = Communication.GetDataFromURL(messageURL);
+            CommReturn response = Communication.GetDataFromURL(messageURL);
             return response.Data;
         }
 
@@ -126,7 +126,7 @@ namespace galsaRio
             report = report.Replace("METAR", String.Empty);
             report = report.Replace("SPECI", String.Empty);
 
-            LogControl.Write("METAR (End): " + report);
+            LogControl.Add("METAR (End): " + report);
         }
 
         #endregion

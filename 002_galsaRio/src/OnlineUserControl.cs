@@ -419,7 +419,7 @@ namespace galsaRio
         {
             // Runs off the UI thread; the raw reply text is handed to the completed handler
             // through e.Result.
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.Create_getAll()).Data;
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface(XMLConstants.ONLINEUSERSGETALL)).Data;
         }
 
         /// <summary>

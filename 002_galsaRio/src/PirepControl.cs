@@ -16,6 +16,15 @@ namespace galsaRio
     public static class PirepControl
     {
         /// <summary>
+        /// Lookup of this class's hidden strings. Their table is not in the source, so nothing is
+        /// decoded: every id gives an empty string.
+        /// </summary>
+        private static string musl(string id)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
         /// Raised with true when a report is accepted and false on any failure; it is raised from
         /// worker completion, so the raising thread depends on where File or FileSaved was called.
         /// </summary>
@@ -220,12 +229,12 @@ namespace galsaRio
                 //Error, Display the Error, No Dialog just the User Status, and Add to the Log
                 bool tmpError = App.Settings.ViewErrors;
                 // Errors are forced visible for this one call and the user's setting is put back
-                // afterwards, so HandleError always reports a failed filing.
+                // afterwards, so the connection event always reports a failed filing.
                 App.Settings.ViewErrors = true;
                 SetAcarsDataError(string.Empty);
                 SetPirepDataError(string.Empty);
 
-                Communication.HandleError(Data);
+                Communication.Fire_ConnectionEvent(Data);
                 OnUpdated(false);
 
                 // Return the View Errors Settings

@@ -101,7 +101,7 @@ namespace galsaRio
         {
             // Runs on the worker thread. Any exception thrown here surfaces as e.Error, and
             // reading e.Result in the completed handler then throws again.
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.Xml_GetPrivateMessages(Helpers.DecodeString("getmessages"))).Data;
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface(Helpers.DecodeString("getmessages"))).Data;
         }
 
         static void BackgroundWorker_GetAll_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

@@ -14,6 +14,18 @@ namespace galsaRio
 
         }
 
+        /// <summary>
+        /// Values of Status: found, not found (no bids), aircraft out of service, and held by the
+        /// flight in progress (set when the flight starts).
+        /// </summary>
+        public enum Statuses
+        {
+            Success = Constants.STATUS_OK,
+            NotFound = Constants.STATUS_NOBIDS,
+            AircraftNotAvailable = Constants.STATUS_ACOUTOFSERVICE,
+            Cached = Constants.STATUS_IGNORE
+        }
+
         private int _ID;
         [XmlElement(ElementName = "id")]
         public int ID

@@ -82,14 +82,14 @@ namespace galsaRio
 		}
 		private static void GetAll_DoWork( object sender, DoWorkEventArgs e )
 		{
-			e.Result = Communication.SendXMLToURL( App.Settings.URL + App.UrlExtention, XMLControl.BuildRequest( Information.apP ) ).Data;
+			e.Result = Communication.SendXMLToURL( App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface( Information.apP ) ).Data;
 		}
 		private static void GetAll_RunWorkerCompleted( object sender, RunWorkerCompletedEventArgs e )
 		{
 			string returnString = (string)e.Result;
 			// A failed request raises no event, so listeners keep their last message until the
 			// next successful fetch.
-			if ( returnString == Communication.connectionError ) return;
+			if ( returnString == Communication.comerr ) return;
 
 			XmlDocument xmlDocument = new XmlDocument();
 			// LoadXml throws on a malformed reply.

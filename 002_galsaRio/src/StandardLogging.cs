@@ -150,12 +150,12 @@ namespace galsaRio
             // inside the branch, so at most one of the pair fires per call.
             if (FS_Handler.IsPaused && !Pause)
             {
-                LogControl.afj("\r\n" + Language.Trans.Paused);
+                LogControl.Add("\r\n" + Language.Trans.Paused);
                 SetPause(true);
             }
             if (!FS_Handler.IsPaused && Pause)
             {
-                LogControl.afj("\r\n" + Language.Trans.Unpaused);
+                LogControl.Add("\r\n" + Language.Trans.Unpaused);
                 SetPause(false);
             }
             if (FS_Handler.Aircraft_ParkingBrakeIsSet && !ParkingBrake)
@@ -165,7 +165,7 @@ namespace galsaRio
                 // been engaged.
                 if (!FS_Handler.Aircraft_IsAirbourne)
                 {
-                    LogControl.afj(Language.Trans.ParkingBrake + " " + Language.Trans.Engaged);
+                    LogControl.Add(Language.Trans.ParkingBrake + " " + Language.Trans.Engaged);
                 }
                 SetParkingBrake(true);
             }
@@ -173,7 +173,7 @@ namespace galsaRio
             {
                 if (!FS_Handler.Aircraft_IsAirbourne)
                 {
-                    LogControl.afj(Language.Trans.ParkingBrake + " " + Language.Trans.Released);
+                    LogControl.Add(Language.Trans.ParkingBrake + " " + Language.Trans.Released);
                 }
                 SetParkingBrake(false);
             }
@@ -183,7 +183,7 @@ namespace galsaRio
                 // on the ground so the next airborne change is judged correctly.
                 if (FS_Handler.Aircraft_IsAirbourne)
                 {
-                    LogControl.afj(Language.Trans.Overspeed + " " + Language.Trans.Encountered);
+                    LogControl.Add(Language.Trans.Overspeed + " " + Language.Trans.Encountered);
                     LogControl.Log_Speeds();
                 }
                 SetOverspeed(true);
@@ -192,7 +192,7 @@ namespace galsaRio
             {
                 if (FS_Handler.Aircraft_IsAirbourne)
                 {
-                    LogControl.afj(Language.Trans.Overspeed + " " + Language.Trans.Corrected);
+                    LogControl.Add(Language.Trans.Overspeed + " " + Language.Trans.Corrected);
                     LogControl.Log_Speeds();
                 }
                 SetOverspeed(false);
@@ -201,7 +201,7 @@ namespace galsaRio
             {
                 if (FS_Handler.Aircraft_IsAirbourne)
                 {
-                    LogControl.afj(Language.Trans.Stall + " " + Language.Trans.Encountered);
+                    LogControl.Add(Language.Trans.Stall + " " + Language.Trans.Encountered);
                     LogControl.Log_Speeds();
                 }
                 SetStall(true);
@@ -210,30 +210,30 @@ namespace galsaRio
             {
                 if (FS_Handler.Aircraft_IsAirbourne)
                 {
-                    LogControl.afj(Language.Trans.Stall + " " + Language.Trans.Corrected);
+                    LogControl.Add(Language.Trans.Stall + " " + Language.Trans.Corrected);
                     LogControl.Log_Speeds();
                 }
                 SetStall(false);
             }
             if (FS_Handler.Alert_Crash && !Crash)
             {
-                LogControl.afj("\r\n" + Language.Trans.Crashed);
+                LogControl.Add("\r\n" + Language.Trans.Crashed);
                 SetCrash(true);
             }
             if (!FS_Handler.Alert_Crash && Crash)
             {
-                LogControl.afj("\r\n" + Language.Trans.Reloaded);
+                LogControl.Add("\r\n" + Language.Trans.Reloaded);
                 SetCrash(false);
             }
             if (FS_Handler.Autopilot_IsActive && !AutoPilot)
             {
-                LogControl.afj(Language.Trans.Autopilot + " " + Language.Trans.Engaged);
+                LogControl.Add(Language.Trans.Autopilot + " " + Language.Trans.Engaged);
                 LogControl.Log_Altitude();
                 SetAutoPilot(true);
             }
             if (!FS_Handler.Autopilot_IsActive && AutoPilot)
             {
-                LogControl.afj(Language.Trans.Autopilot + " " + Language.Trans.Disengaged);
+                LogControl.Add(Language.Trans.Autopilot + " " + Language.Trans.Disengaged);
                 LogControl.Log_Altitude();
                 SetAutoPilot(false);
             }
@@ -242,7 +242,7 @@ namespace galsaRio
             // nothing.
             if (!FS_Handler.Landing_Gear_Down && !LandingGear)
             {
-                LogControl.afj(Language.Trans.LandingGear + " " + Language.Trans.Retracted);
+                LogControl.Add(Language.Trans.LandingGear + " " + Language.Trans.Retracted);
                 // The gear change itself is always logged; speeds and altitude are added only when
                 // airborne.
                 if (FS_Handler.Aircraft_IsAirbourne)
@@ -254,7 +254,7 @@ namespace galsaRio
             }
             if (FS_Handler.Landing_Gear_Down && LandingGear)
             {
-                LogControl.afj(Language.Trans.LandingGear + " " + Language.Trans.Extended);
+                LogControl.Add(Language.Trans.LandingGear + " " + Language.Trans.Extended);
                 if (FS_Handler.Aircraft_IsAirbourne)
                 {
                     LogControl.Log_Speeds();
@@ -264,12 +264,12 @@ namespace galsaRio
             }
             if (FS_Handler.IsInSlewMode && !Slew)
             {
-                LogControl.afj(Language.Trans.SlewMode + " " + Language.Trans.Activated);
+                LogControl.Add(Language.Trans.SlewMode + " " + Language.Trans.Activated);
                 SetSlew(true);
             }
             if (!FS_Handler.IsInSlewMode && Slew)
             {
-                LogControl.afj(Language.Trans.SlewMode + " " + Language.Trans.Deactivated);
+                LogControl.Add(Language.Trans.SlewMode + " " + Language.Trans.Deactivated);
                 SetSlew(false);
             }
         }

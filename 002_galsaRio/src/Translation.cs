@@ -298,6 +298,11 @@ namespace galsaRio
     private string _CrashDetection = "Crash detection is on. If you wish to charter a flight, please turn crash detection off in the Options menu.";
     private string _CrashDetectionAircraft = "Aircraft can not be chartered with the crash detection on.  Please turn it off.";
     private string _UnlimitedFuel = "Unlimited Fuel is on. Please turn it off before starting your flight.";
+    private string _FSUIPCVersion = "FSUIPC Version";
+    private string _FSUIPCUnknown = "FSUIPC Version: unknown";
+    private string _DetectionCompatTurnedOn = "Crash detection is on.";
+    private string _DetectionCompatTurnedOnAircraft = "Crash detection with other aircraft is on.";
+    private string _UnlimitedFuelDetected = "Unlimited fuel is on.";
     /// <summary>
     /// The trailing space is part of the default text, so whatever is written after it is not run
     /// into the word.
@@ -873,6 +878,11 @@ namespace galsaRio
     public string CrashDetection { get => this._CrashDetection; set => this._CrashDetection = value; }
     public string CrashDetectionAircraft { get => this._CrashDetectionAircraft; set => this._CrashDetectionAircraft = value; }
     public string UnlimitedFuel { get => this._UnlimitedFuel; set => this._UnlimitedFuel = value; }
+    public string FSUIPCVersion { get => this._FSUIPCVersion; set => this._FSUIPCVersion = value; }
+    public string FSUIPCUnknown { get => this._FSUIPCUnknown; set => this._FSUIPCUnknown = value; }
+    public string DetectionCompatTurnedOn { get => this._DetectionCompatTurnedOn; set => this._DetectionCompatTurnedOn = value; }
+    public string DetectionCompatTurnedOnAircraft { get => this._DetectionCompatTurnedOnAircraft; set => this._DetectionCompatTurnedOnAircraft = value; }
+    public string UnlimitedFuelDetected { get => this._UnlimitedFuelDetected; set => this._UnlimitedFuelDetected = value; }
     public string Recording { get => this._Recording; set => this._Recording = value; }
     public string Aircraft { get => this._Aircraft; set => this._Aircraft = value; }
     public string Model { get => this._Model; set => this._Model = value; }

@@ -79,17 +79,17 @@ namespace galsaRio
             // Condensed mode packs the readings into two lines instead of six.
             if (LogControl.CondensedLogs)
             {
-                LogControl.afj(Language.Trans.Wind + " " + (int)FS_Handler.Wind_Direction_Magnetic + Abbreviations.DegreeSymbol + ", " + FS_Handler.Wind_Speed_Knots + Abbreviations.Knots);
-                LogControl.afj(Language.Trans.OutsideAirTemperature + ": " + FS_Handler.Temperature_OAT_C + Abbreviations.Degree_C + ", " + Language.Trans.TotalAirTemperature + ": " + FS_Handler.Temperature_TAT_C + Abbreviations.Degree_C + ", " + Language.Trans.Precipitation + ": " + FS_Handler.Precipitation + ", " + Language.Trans.DewPoint + ": " + FS_Handler.Dew_Point_C + Abbreviations.Degree_C);
+                LogControl.Add(Language.Trans.Wind + " " + (int)FS_Handler.Wind_Direction_Magnetic + Abbreviations.DegreeSymbol + ", " + FS_Handler.Wind_Speed_Knots + Abbreviations.Knots);
+                LogControl.Add(Language.Trans.OutsideAirTemperature + ": " + FS_Handler.Temperature_OAT_C + Abbreviations.Degree_C + ", " + Language.Trans.TotalAirTemperature + ": " + FS_Handler.Temperature_TAT_C + Abbreviations.Degree_C + ", " + Language.Trans.Precipitation + ": " + FS_Handler.Precipitation + ", " + Language.Trans.DewPoint + ": " + FS_Handler.Dew_Point_C + Abbreviations.Degree_C);
             }
             else
             {
-                LogControl.afj(Language.Trans.WindHeading + ": " + (int)FS_Handler.Wind_Direction_Magnetic + Abbreviations.DegreeSymbol);
-                LogControl.afj(Language.Trans.WindSpeed + ": " + FS_Handler.Wind_Speed_Knots + Abbreviations.Knots);
-                LogControl.afj(Language.Trans.OutsideAirTemperature + ": " + FS_Handler.Temperature_OAT_C + Abbreviations.Degree_C);
-                LogControl.afj(Language.Trans.TotalAirTemperature + ": " + FS_Handler.Temperature_TAT_C + Abbreviations.Degree_C);
-                LogControl.afj(Language.Trans.Precipitation + ": " + FS_Handler.Precipitation);
-                LogControl.afj(Language.Trans.DewPoint + ": " + FS_Handler.Dew_Point_C + Abbreviations.Degree_C);
+                LogControl.Add(Language.Trans.WindHeading + ": " + (int)FS_Handler.Wind_Direction_Magnetic + Abbreviations.DegreeSymbol);
+                LogControl.Add(Language.Trans.WindSpeed + ": " + FS_Handler.Wind_Speed_Knots + Abbreviations.Knots);
+                LogControl.Add(Language.Trans.OutsideAirTemperature + ": " + FS_Handler.Temperature_OAT_C + Abbreviations.Degree_C);
+                LogControl.Add(Language.Trans.TotalAirTemperature + ": " + FS_Handler.Temperature_TAT_C + Abbreviations.Degree_C);
+                LogControl.Add(Language.Trans.Precipitation + ": " + FS_Handler.Precipitation);
+                LogControl.Add(Language.Trans.DewPoint + ": " + FS_Handler.Dew_Point_C + Abbreviations.Degree_C);
             }
 
             // Visibility unit follows the fuel unit: kilometres with kilograms, miles otherwise.
@@ -98,22 +98,22 @@ namespace galsaRio
             {
                 if (SiteControlledOptions.SiteOption_FuelDisplay_Kgs)
                 {   //kg
-                    LogControl.afj(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Km + Abbreviations.Kilometer);
+                    LogControl.Add(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Km + Abbreviations.Kilometer);
                 }
                 else
                 {   //lbs
-                    LogControl.afj(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Mi + Abbreviations.Mile);
+                    LogControl.Add(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Mi + Abbreviations.Mile);
                 }
             }
             else
             {
                 if (App.Settings.FuelDisplay == 2)
                 {   //kg
-                    LogControl.afj(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Km + Abbreviations.Kilometer);
+                    LogControl.Add(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Km + Abbreviations.Kilometer);
                 }
                 else
                 {   //lbs
-                    LogControl.afj(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Mi + Abbreviations.Mile);
+                    LogControl.Add(Language.Trans.Visibility + ": " + FS_Handler.Visibility_Mi + Abbreviations.Mile);
                 }
             }
         }
@@ -229,7 +229,7 @@ namespace galsaRio
                     // The level indexes TURBULENCE_LEVEL, so that table needs at least five
                     // entries, 0 to 4.
                     if (Log_Turbulence)
-                        LogControl.afj(Language.Trans.Turbulence + ": " + Constants.TURBULENCE_LEVEL[TurbulenceLevel]);
+                        LogControl.Add(Language.Trans.Turbulence + ": " + Constants.TURBULENCE_LEVEL[TurbulenceLevel]);
 
                     OnTurbulenceUpdated(logUpdated);
                 }
