@@ -59,6 +59,8 @@ public class ProtocolTests
 
     private static void LoadAircraftAndAirports()
     {
+        // A login of another test may have turned the site's inactive aircraft on.
+        AircraftControl.UseInactive = false;
         Assert.True((bool)Call(typeof(AircraftControl), "parseData", AircraftReply));
         Assert.True((bool)Call(typeof(AirportControl), "ParseAirports", AirportReply));
     }

@@ -53,6 +53,8 @@ public class WebsiteFixture : IDisposable
 
     public void Dispose()
     {
+        // Later tests must not send live updates to a stopped server.
+        LoginControl.SetIsLoggedIn(false);
         Server.Dispose();
     }
 }

@@ -4,10 +4,12 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Threading;
 using System.Windows.Forms;
 using Timer = System.Windows.Forms.Timer;
 using galsaRio;
+using kACARSII_CustomControls;
 using SimulatorStandIn;
 using Xunit;
 
@@ -37,56 +39,67 @@ public class WindowJobTests
         AirlineControl.Records.Add(new Airline { ID = 1, Code = "VAA", Name = "Virtual Air", Enabled = true, Flights = 12 });
         App.Settings.FuelDisplay = 0;
 
-        using (RecordBrowserForm form = new RecordBrowserForm())
+        OnUiThread(() =>
         {
-            form.Show();
-            ComboBox filter = Field<ComboBox>(form, "Filter");
-            Button load = Field<Button>(form, "Button_Load");
-            DataGridView grid = Field<DataGridView>(form, "GridView");
-            Assert.Equal(3, filter.Items.Count);
+            using (RecordBrowserForm form = new RecordBrowserForm())
+            {
+                form.Show();
+                ComboBox filter = Field<ComboBox>(form, "Filter");
+                Button load = Field<Button>(form, "Button_Load");
+                DataGridView grid = Field<DataGridView>(form, "GridView");
+                Assert.Equal(3, filter.Items.Count);
 
-            load.PerformClick();
-            Assert.Equal("N738VA", grid.Rows.Cast<DataGridViewRow>().Single().Cells["REG"].Value);
-            Assert.Equal(160, grid.Rows[0].Cells["PAX"].Value);
+                load.PerformClick();
+                Assert.Equal("N738VA", grid.Rows.Cast<DataGridViewRow>().Single().Cells["REG"].Value);
+                Assert.Equal(160, grid.Rows[0].Cells["PAX"].Value);
 
-            filter.SelectedIndex = 1;
-            load.PerformClick();
-            Assert.Equal(new object[] { "KBOS", "KJFK" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["REG"].Value));
-            Assert.Equal(300.0, grid.Rows[0].Cells["CRUISE"].Value);
-            App.Settings.FuelDisplay = 1;
-            load.PerformClick();
-            Assert.Equal(186.4, grid.Rows[0].Cells["CRUISE"].Value);
+                filter.SelectedIndex = 1;
+                load.PerformClick();
+                Assert.Equal(new object[] { "KBOS", "KJFK" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["REG"].Value));
+                Assert.Equal(300.0, grid.Rows[0].Cells["CRUISE"].Value);
+                App.Settings.FuelDisplay = 1;
+                load.PerformClick();
+                Assert.Equal(186.4, grid.Rows[0].Cells["CRUISE"].Value);
 
-            filter.SelectedIndex = 2;
-            load.PerformClick();
-            Assert.Equal("VAA", grid.Rows.Cast<DataGridViewRow>().Single().Cells["REG"].Value);
-            Assert.Equal(12, grid.Rows[0].Cells["NAME"].Value);
+                filter.SelectedIndex = 2;
+                load.PerformClick();
+                Assert.Equal("VAA", grid.Rows.Cast<DataGridViewRow>().Single().Cells["REG"].Value);
+                Assert.Equal(12, grid.Rows[0].Cells["NAME"].Value);
 
-            AirlineControl.Records.Clear();
-            load.PerformClick();
-            Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
-            Assert.False(load.Enabled);
-        }
+                AirlineControl.Records.Clear();
+                load.PerformClick();
+                Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
+                Assert.False(load.Enabled);
+            }
+        });
     }
 
-    // Sound settings: a change is applied at once, and Cancel puts a new default Sound in place of
+    // Sound settings: the volume slider and the sound choices are applied at once, and Cancel puts a new default Sound in place of
     // the edited one.
     [Fact]
     public void SoundSettingsCancelPutsTheDefaultsBack()
     {
         SoundControl.SoundFile = new Sound { VSpeed_V1_Setting = 140 };
-        using (SoundSettingsForm form = new SoundSettingsForm())
+        OnUiThread(() =>
         {
-            form.Show();
-            NumericUpDown v1 = Field<NumericUpDown>(form, "numericV1");
-            Assert.Equal(140, v1.Value);
-            v1.Value = 150;
-            Assert.Equal(150, SoundControl.SoundFile.VSpeed_V1_Setting);
+            using (SoundSettingsForm form = new SoundSettingsForm())
+            {
+                form.Show();
+                // The volume slider half way stores a volume of 0.5 at once.
+                TrackBar slider = Field<VolumeControl>(form, "volumeControl").Controls.OfType<TrackBar>().Single();
+                slider.Value = slider.Maximum / 2;
+                Assert.Equal(0.5, App.Settings.Volume, 3);
 
-            Field<Button>(form, "buttonCancel").PerformClick();
-            Assert.Equal(new Sound().VSpeed_V1_Setting, SoundControl.SoundFile.VSpeed_V1_Setting);
-            Assert.False(form.Visible);
-        }
+                NumericUpDown v1 = Field<NumericUpDown>(form, "numericV1");
+                Assert.Equal(140, v1.Value);
+                v1.Value = 150;
+                Assert.Equal(150, SoundControl.SoundFile.VSpeed_V1_Setting);
+
+                Field<Button>(form, "buttonCancel").PerformClick();
+                Assert.Equal(new Sound().VSpeed_V1_Setting, SoundControl.SoundFile.VSpeed_V1_Setting);
+                Assert.False(form.Visible);
+            }
+        });
     }
 
     // Charter flight (schedule window): OK asks for the flight number, the departure, the arrival
@@ -99,31 +112,34 @@ public class WindowJobTests
         Aircraft aircraft = new Aircraft { ID = 1, Registration = "N738VA", Icao = "B738", MaxPax = 160 };
         AircraftControl.Records.Add(aircraft);
 
-        using (ScheduleForm form = new ScheduleForm())
+        OnUiThread(() =>
         {
-            form.Show();
-            Field<CheckBox>(form, "chkCharterFlight").Checked = true;
-            Button save = Field<Button>(form, "btnSave");
+            using (ScheduleForm form = new ScheduleForm())
+            {
+                form.Show();
+                Field<CheckBox>(form, "chkCharterFlight").Checked = true;
+                Button save = Field<Button>(form, "btnSave");
 
-            Assert.Equal(new[] { Language.Trans.EnterFlightNumber }, AnswerMessages(save.PerformClick));
-            Field<TextBox>(form, "txtFlightNumber").Text = "VA101";
-            Assert.Equal(new[] { Language.Trans.EnterDepartureAirport }, AnswerMessages(save.PerformClick));
-            Field<TextBox>(form, "txtDepartureIcao").Text = "KBOS";
-            Assert.Equal(new[] { Language.Trans.EnterArrivalAirport }, AnswerMessages(save.PerformClick));
-            Field<TextBox>(form, "txtArrivalIcao").Text = "KJFK";
-            Assert.Equal(new[] { Language.Trans.SelectAircraft }, AnswerMessages(save.PerformClick));
-            Assert.NotEqual("VA101", CurrentScheduleControl.Record.FlightNumber);
+                Assert.Equal(new[] { Language.Trans.EnterFlightNumber }, AnswerMessages(save.PerformClick));
+                Field<TextBox>(form, "txtFlightNumber").Text = "VA101";
+                Assert.Equal(new[] { Language.Trans.EnterDepartureAirport }, AnswerMessages(save.PerformClick));
+                Field<TextBox>(form, "txtDepartureIcao").Text = "KBOS";
+                Assert.Equal(new[] { Language.Trans.EnterArrivalAirport }, AnswerMessages(save.PerformClick));
+                Field<TextBox>(form, "txtArrivalIcao").Text = "KJFK";
+                Assert.Equal(new[] { Language.Trans.SelectAircraft }, AnswerMessages(save.PerformClick));
+                Assert.NotEqual("VA101", CurrentScheduleControl.Record.FlightNumber);
 
-            Field<ComboBox>(form, "cboAircraft").SelectedIndex = 1;
-            Field<NumericUpDown>(form, "numLoad").Value = 120;
-            Assert.Empty(AnswerMessages(save.PerformClick));
-            Assert.Equal(DialogResult.OK, form.DialogResult);
-            Assert.Equal("VA101", CurrentScheduleControl.Record.FlightNumber);
-            Assert.Equal("KBOS", CurrentScheduleControl.Record.DepartureAirportIcao);
-            Assert.Equal("KJFK", CurrentScheduleControl.Record.ArrivalAirportIcao);
-            Assert.Equal(120, CurrentScheduleControl.Record.LoadPassengers);
-            Assert.Same(aircraft, CurrentScheduleControl.Record.Equipment);
-        }
+                Field<ComboBox>(form, "cboAircraft").SelectedIndex = 1;
+                Field<NumericUpDown>(form, "numLoad").Value = 120;
+                Assert.Empty(AnswerMessages(save.PerformClick));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.Equal("VA101", CurrentScheduleControl.Record.FlightNumber);
+                Assert.Equal("KBOS", CurrentScheduleControl.Record.DepartureAirportIcao);
+                Assert.Equal("KJFK", CurrentScheduleControl.Record.ArrivalAirportIcao);
+                Assert.Equal(120, CurrentScheduleControl.Record.LoadPassengers);
+                Assert.Same(aircraft, CurrentScheduleControl.Record.Equipment);
+            }
+        });
     }
 
     // Info panel: the same moment of a flight in feet, knots, ft/min and miles, then with the
@@ -139,23 +155,26 @@ public class WindowJobTests
         Simulator.Quit();
         WaitFor(() => FS_Handler.IsConnected && FS_Handler.Altitude_Above_SeaLevel_Foot == 12000);
 
-        using (InfoPanelForm panel = new InfoPanelForm())
+        OnUiThread(() =>
         {
-            panel.Show();
-            App.Settings.InfoPanel_DisplayMetric = false;
-            string[] imperial = PanelFigures(panel);
-            App.Settings.InfoPanel_DisplayMetric = true;
-            string[] metric = PanelFigures(panel);
+            using (InfoPanelForm panel = new InfoPanelForm())
+            {
+                panel.Show();
+                App.Settings.InfoPanel_DisplayMetric = false;
+                string[] imperial = PanelFigures(panel);
+                App.Settings.InfoPanel_DisplayMetric = true;
+                string[] metric = PanelFigures(panel);
 
-            Translation t = Language.Trans;
-            Assert.Equal(new[] { t.Amsl + ": 12000" + Abbreviations.Feet, t.Agl + ": 11500" + Abbreviations.Feet, t.GS + ": 400" + Abbreviations.Knots,
-                t.IAS + ": 280" + Abbreviations.Knots, t.TAS + ": 360" + Abbreviations.Knots, t.VS + ": -1500" + Abbreviations.FeetPerMinute }, imperial.Take(6));
-            Assert.Equal(new[] { t.Amsl + ": 3658" + Abbreviations.Meter, t.Agl + ": 3505" + Abbreviations.Meter, t.GS + ": 741" + Abbreviations.KilometerPerHour,
-                t.IAS + ": 519" + Abbreviations.KilometerPerHour, t.TAS + ": 667" + Abbreviations.KilometerPerHour, t.VS + ": -457" + Abbreviations.MeterPerMinute }, metric.Take(6));
-            double miles = Number(imperial[6], Abbreviations.Mile);
-            Assert.InRange(Number(metric[6], Abbreviations.Kilometer), miles * 1.60934 - 0.2, miles * 1.60934 + 0.2);
-            Assert.True(miles > 50);
-        }
+                Translation t = Language.Trans;
+                Assert.Equal(new[] { t.Amsl + ": 12000" + Abbreviations.Feet, t.Agl + ": 11500" + Abbreviations.Feet, t.GS + ": 400" + Abbreviations.Knots,
+                    t.IAS + ": 280" + Abbreviations.Knots, t.TAS + ": 360" + Abbreviations.Knots, t.VS + ": -1500" + Abbreviations.FeetPerMinute }, imperial.Take(6));
+                Assert.Equal(new[] { t.Amsl + ": 3658" + Abbreviations.Meter, t.Agl + ": 3505" + Abbreviations.Meter, t.GS + ": 741" + Abbreviations.KilometerPerHour,
+                    t.IAS + ": 519" + Abbreviations.KilometerPerHour, t.TAS + ": 667" + Abbreviations.KilometerPerHour, t.VS + ": -457" + Abbreviations.MeterPerMinute }, metric.Take(6));
+                double miles = Number(imperial[6], Abbreviations.Mile);
+                Assert.InRange(Number(metric[6], Abbreviations.Kilometer), miles * 1.60934 - 0.2, miles * 1.60934 + 0.2);
+                Assert.True(miles > 50);
+            }
+        });
         Simulator.Quit();
         Simulator.FlightFilePath = null;
     }
@@ -209,37 +228,66 @@ public class WindowJobTests
         return messages.ToArray();
     }
 
+    private static Control ui;
+
+    /// <summary>
+    /// Runs a test's window steps on one thread with its own message loop (started on first use),
+    /// where every window of these tests lives; a failure comes back to the test.
+    /// </summary>
+    private static void OnUiThread(Action steps)
+    {
+        if (ui == null)
+        {
+            ManualResetEvent ready = new ManualResetEvent(false);
+            Thread thread = new Thread(() =>
+            {
+                ui = new Control();
+                ui.CreateControl();
+                ready.Set();
+                Application.Run();
+            });
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.IsBackground = true;
+            thread.Start();
+            ready.WaitOne();
+        }
+        Exception failure = null;
+        ui.Invoke(new Action(() =>
+        {
+            try { steps(); }
+            catch (Exception e) { failure = e; }
+        }));
+        if (failure != null) ExceptionDispatchInfo.Capture(failure).Throw();
+    }
+
     private static T Field<T>(object owner, string name)
     {
         return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
     }
 }
 
-// Divert (main window, logged in to the website stand-in): the airport picked from the site's list
-// becomes the arrival only while the flight is recorded, and then the divert button goes off.
-[Collection("Login window")]
-public class DivertTests : IClassFixture<LoginSession>
+// Divert (main window, after the login and the flight of the tests before it): the airport
+// picked from the site's list becomes the arrival only while the flight is recorded, and then the
+// divert button goes off.
+public partial class WindowTests
 {
-    readonly LoginSession session;
-
-    public DivertTests(LoginSession session)
-    {
-        this.session = session;
-    }
-
     [Fact]
-    public void DivertTakesThePickedAirportOnlyWhileRecording()
+    public void D_DivertTakesThePickedAirportOnlyWhileRecording()
     {
         MainForm4 main = session.MainWindow();
-        Button getFlightData = LoginSession.Field<Button>(main, "actionButton2");
-        session.WaitFor(() => getFlightData.Enabled, "Get Flight Data");
-        session.Ui(() =>
+        TextBox arrival = LoginSession.Field<TextBox>(main, "speedBox16");
+        if (session.Ui(() => arrival.Text) != "KJFK")
         {
-            App.Settings.FlightNumberSearch = true;
-            LoginSession.Field<TextBox>(main, "speedBox6").Text = "VAA101";
-            getFlightData.PerformClick();
-        });
-        session.WaitFor(() => LoginSession.Field<TextBox>(main, "speedBox16").Text == "KJFK", "the flight");
+            Button getFlightData = LoginSession.Field<Button>(main, "actionButton2");
+            session.WaitFor(() => getFlightData.Enabled, "Get Flight Data");
+            session.Ui(() =>
+            {
+                App.Settings.FlightNumberSearch = true;
+                LoginSession.Field<TextBox>(main, "speedBox6").Text = "VAA101";
+                getFlightData.PerformClick();
+            });
+            session.WaitFor(() => arrival.Text == "KJFK", "the flight");
+        }
 
         ComboBox airports = LoginSession.Field<ComboBox>(main, "columnFilterCombo");
         Button divert = LoginSession.Field<Button>(main, "filterButton");
@@ -252,6 +300,7 @@ public class DivertTests : IClassFixture<LoginSession>
         Assert.Equal("KJFK", CurrentScheduleControl.Record.ArrivalAirportIcao);
         Assert.False(CurrentScheduleControl.IsDiverted);
 
+        Simulator.Speed = 1;
         Simulator.FlightFilePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Flights", "KBOS-KJFK.flight");
         Simulator.Quit();
         session.WaitFor(() => FS_Handler.IsConnected && FS_Handler.Aircraft_ParkingBrakeIsSet, "the simulator at the gate");
@@ -262,7 +311,7 @@ public class DivertTests : IClassFixture<LoginSession>
         session.Ui(divertToPhiladelphia);
         Assert.Equal("KPHL", CurrentScheduleControl.Record.ArrivalAirportIcao);
         Assert.True(CurrentScheduleControl.IsDiverted);
-        Assert.Equal("KPHL", session.Ui(() => LoginSession.Field<TextBox>(main, "speedBox16").Text));
+        Assert.Equal("KPHL", session.Ui(() => arrival.Text));
         Assert.False(session.Ui(() => divert.Enabled));
 
         FS_FlightTime.Reset();

@@ -23,7 +23,7 @@ public class LoginWindowCollection
 
 [Collection("Login window")]
 [TestCaseOrderer("TestsInNameOrder", "Tests")]
-public class WindowTests : IClassFixture<LoginSession>
+public partial class WindowTests : IClassFixture<LoginSession>
 {
     readonly LoginSession session;
 
@@ -97,6 +97,9 @@ public sealed class LoginSession : IDisposable
 
     public LoginSession()
     {
+        // The stand-in answers on this process's thread pool, where the client's downloads wait
+        // for their replies; Mono adds pool threads slowly, so the replies would time out.
+        ThreadPool.SetMinThreads(32, 32);
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
         int port = ((IPEndPoint)probe.LocalEndpoint).Port;
@@ -107,6 +110,8 @@ public sealed class LoginSession : IDisposable
         App.BaseFolder = Path.Combine(Path.GetTempPath(), "acars-login-" + Guid.NewGuid().ToString("N")) + "/";
         App.Settings = new AppSettings();
         App.Settings.URL = server.Address;
+        // A login of another test class would make LoginControl.Login return at once.
+        LoginControl.SetIsLoggedIn(false);
 
         ManualResetEvent ready = new ManualResetEvent(false);
         uiThread = new Thread(() =>
@@ -144,7 +149,7 @@ public sealed class LoginSession : IDisposable
             if (Ui(condition)) return;
             Thread.Sleep(100);
         }
-        throw new TimeoutException("waited for " + what + "; open windows: " + Ui(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"))));
+        throw new TimeoutException("waited for " + what + "; logged in: " + LoginControl.IsLoggedIn + "; open windows: " + Ui(() => string.Join(", ", Application.OpenForms.Cast<Form>().Select(f => f.GetType().Name + " '" + f.Text + "'"))));
     }
 
     /// <summary>
@@ -183,7 +188,15 @@ public sealed class LoginSession : IDisposable
 
     public void Dispose()
     {
-        // Disposed, not closed: closing the main window asks for confirmation and ends the program.
+        // The windows stay subscribed to the library's static events, which later tests raise on
+        // their own threads; they are taken off first. Disposed, not closed: closing the main
+        // window asks for confirmation and ends the program.
+        foreach (FieldInfo field in typeof(App).Assembly.GetTypes().SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic)))
+        {
+            Delegate handlers = typeof(Delegate).IsAssignableFrom(field.FieldType) && !field.IsInitOnly ? (Delegate)field.GetValue(null) : null;
+            if (handlers == null) continue;
+            field.SetValue(null, handlers.GetInvocationList().Where(h => !(h.Target is Form)).Aggregate((Delegate)null, Delegate.Combine));
+        }
         Ui(() =>
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) { form.Dispose(); }
@@ -191,6 +204,7 @@ public sealed class LoginSession : IDisposable
         });
         uiThread.Join(5000);
         server.Dispose();
+        LoginControl.SetIsLoggedIn(false);
     }
 }
 

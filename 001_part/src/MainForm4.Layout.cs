@@ -496,10 +496,10 @@ public sealed partial class MainForm4 : Form
         this.refreshTimer.Tick += new System.EventHandler(this.UpdateRecoveryControls);
         this.loadingCircleOne.Size = new Size(22, 22);
         this.loadingCircleOne.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-        this.loadingCircleOne.Location = new Point(1032, 1);
+        this.loadingCircleOne.Location = new Point(1112, 1);
         this.loadingCircleTwo.Size = new Size(22, 22);
         this.loadingCircleTwo.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-        this.loadingCircleTwo.Location = new Point(1056, 1);
+        this.loadingCircleTwo.Location = new Point(1136, 1);
 
         // 
         // flightTab (PIREP): pilot, simulator, aircraft, flight data, actions, divert, progress, log
@@ -513,7 +513,7 @@ public sealed partial class MainForm4 : Form
         LayoutGroup(this.altitudeGroup, LayoutPairs(this.altitudeLabel1, this.altitudeBox1, this.altitudeLabel2, this.altitudeBox2));
 
         this.routeGroup.Text = Trans.PilotInformation;
-        this.routeLogo.Size = new Size(240, 60);
+        this.routeLogo.Size = new Size(200, 60);
         this.routeLogo.SizeMode = PictureBoxSizeMode.Zoom;
         LayoutGroup(this.routeGroup, this.routeLogo);
 
@@ -546,10 +546,10 @@ public sealed partial class MainForm4 : Form
         this.flightInfoLabel6.Text = Trans.MaxCargo;
         this.flightInfoLabel7.Text = Trans.ICAO;
         this.flightInfoLabel8.Text = Trans.Airframe;
-        this.flightLogo.Size = new Size(240, 60);
+        this.flightLogo.Size = new Size(200, 60);
         this.flightLogo.SizeMode = PictureBoxSizeMode.Zoom;
         LayoutReadOnly(this.flightInfoBox1, this.flightInfoBox2, this.flightInfoBox3, this.flightInfoBox4, this.flightInfoBox5, this.flightInfoBox6, this.flightInfoBox7, this.flightInfoBox8, this.flightInfoBox9);
-        this.flightInfoBox1.Width = 240;
+        this.flightInfoBox1.Width = 200;
         LayoutGroup(this.flightInfoGroup, LayoutColumn(this.flightLogo, this.flightInfoBox1, LayoutPairs(
             this.flightInfoLabel8, this.flightInfoBox9,
             this.flightInfoLabel7, this.flightInfoBox8,
@@ -589,10 +589,10 @@ public sealed partial class MainForm4 : Form
         this.speedLabel17.Text = Trans.Registration;
         this.speedLabel18.Text = Trans.Departure;
         LayoutReadOnly(this.speedBox1, this.speedBox2, this.speedBox3, this.speedBox6, this.speedBox7, this.speedBox8, this.speedBox9, this.speedBox10, this.speedBox11, this.speedBox12, this.speedBox13, this.speedBox14, this.speedBox15, this.speedBox16, this.speedBox17);
-        this.speedBox5.Width = 160;
+        this.speedBox5.Width = 130;
         this.speedBox5.CharacterCasing = CharacterCasing.Upper;
         this.speedBox4.Multiline = true;
-        this.speedBox4.Size = new Size(160, 44);
+        this.speedBox4.Size = new Size(130, 44);
         this.speedBox11.Width = 60;
         this.intervalUpDown.Maximum = 60000;
         this.intervalUpDown.Increment = 1000;
@@ -601,25 +601,16 @@ public sealed partial class MainForm4 : Form
         this.delayUpDown1.Width = 70;
         this.delayUpDown1.Enabled = false;
         this.delayUpDown1.Visible = false;
-        LayoutGroup(this.speedGroup, LayoutRow(LayoutPairs(
-            this.speedLabel14, this.speedBox6,
-            this.speedLabel18, this.speedBox14,
-            this.speedLabel16, this.speedBox16,
-            this.speedLabel17, this.speedBox17,
-            this.speedLabel7, this.speedBox7,
-            this.speedLabel3, this.speedBox3,
-            this.speedLabel2, this.speedBox2,
-            this.speedLabel1, this.speedBox1,
-            this.speedLabel11, LayoutRow(this.speedBox11, this.delayUpDown1)), LayoutPairs(
-            this.speedLabel4, this.intervalUpDown,
-            this.speedLabel6, this.speedBox5,
-            this.speedLabel13, this.speedBox12,
-            this.speedLabel15, this.speedBox15,
-            this.speedLabel10, this.speedBox10,
-            this.speedLabel9, this.speedBox8,
-            this.speedLabel12, this.speedBox13,
-            this.speedLabel8, this.speedBox9,
-            this.speedLabel5, this.speedBox4)));
+        LayoutGroup(this.speedGroup, LayoutPairs(2,
+            this.speedLabel14, this.speedBox6, this.speedLabel4, this.intervalUpDown,
+            this.speedLabel18, this.speedBox14, this.speedLabel6, this.speedBox5,
+            this.speedLabel16, this.speedBox16, this.speedLabel13, this.speedBox12,
+            this.speedLabel17, this.speedBox17, this.speedLabel15, this.speedBox15,
+            this.speedLabel7, this.speedBox7, this.speedLabel10, this.speedBox10,
+            this.speedLabel3, this.speedBox3, this.speedLabel9, this.speedBox8,
+            this.speedLabel2, this.speedBox2, this.speedLabel12, this.speedBox13,
+            this.speedLabel1, this.speedBox1, this.speedLabel8, this.speedBox9,
+            this.speedLabel11, LayoutRow(this.speedBox11, this.delayUpDown1), this.speedLabel5, this.speedBox4));
 
         this.actionGroup.Text = Trans.PIREPControls;
         this.actionButton2.Text = Trans.Button_GetFlightData;
@@ -650,7 +641,7 @@ public sealed partial class MainForm4 : Form
         LayoutGroup(this.filterGroup, LayoutRow(this.filterBox, this.columnFilterCombo, this.filterButton));
 
         this.progressGroup.Text = Trans.FlightProgress;
-        this.progressBar.Size = new Size(240, 18);
+        this.progressBar.Size = new Size(200, 18);
         this.progressLabel.AutoSize = true;
         LayoutGroup(this.progressGroup, LayoutColumn(this.progressBar, this.progressLabel));
 
@@ -673,7 +664,7 @@ public sealed partial class MainForm4 : Form
         this.mediaBox.Multiline = true;
         this.mediaBox.ReadOnly = true;
         this.mediaBox.ScrollBars = ScrollBars.Vertical;
-        this.mediaBox.Size = new Size(540, 110);
+        this.mediaBox.Size = new Size(480, 110);
         LayoutGroup(this.mediaGroup, LayoutColumn(LayoutRow(this.mediaLogo, this.mediaLabel), this.mediaBox));
 
         this.flightTab.Text = Trans.TabTitle_Pirep;
@@ -889,8 +880,8 @@ public sealed partial class MainForm4 : Form
         // 
         // splitTab (Flight map)
         // 
-        this.splitContainer.Size = new Size(1060, 600);
-        this.splitContainer.SplitterDistance = 860;
+        this.splitContainer.Size = new Size(1140, 600);
+        this.splitContainer.SplitterDistance = 940;
         this.splitContainer.FixedPanel = FixedPanel.Panel2;
         this.splitContainer.Dock = DockStyle.Fill;
         this.splitBrowser.Dock = DockStyle.Fill;
@@ -959,8 +950,7 @@ public sealed partial class MainForm4 : Form
         this.gridViewTwo.CellContentClick += new DataGridViewCellEventHandler(this.OnMessageGridCellClick);
         this.gridLabel7.AutoSize = true;
         this.gridLabel8.AutoSize = true;
-        this.gridGroup3.Controls.Add(LayoutColumn(LayoutRow(this.gridLabel7, this.gridLabel8), this.gridViewTwo));
-        this.gridGroup3.AutoSize = true;
+        LayoutGroup(this.gridGroup3, LayoutColumn(LayoutRow(this.gridLabel7, this.gridLabel8), this.gridViewTwo));
         this.gridLabel6.Text = Trans.Message + ":";
         this.gridBox4.Multiline = true;
         this.gridBox4.ReadOnly = true;
@@ -1134,7 +1124,7 @@ public sealed partial class MainForm4 : Form
         // MainForm4
         // 
         this.AutoScaleMode = AutoScaleMode.None;
-        this.ClientSize = new Size(1080, 700);
+        this.ClientSize = new Size(1160, 700);
         this.Controls.Add(this.loadingCircleOne);
         this.Controls.Add(this.loadingCircleTwo);
         this.Controls.Add(this.mainTabs);
@@ -1204,15 +1194,24 @@ public sealed partial class MainForm4 : Form
     /// </summary>
     private static TableLayoutPanel LayoutPairs(params Control[] controls)
     {
+        return LayoutPairs(1, controls);
+    }
+
+    /// <summary>
+    /// Caption and field pairs, the given number of pairs to a row.
+    /// </summary>
+    private static TableLayoutPanel LayoutPairs(int pairsPerRow, params Control[] controls)
+    {
         TableLayoutPanel table = new TableLayoutPanel();
-        table.ColumnCount = 2;
-        table.RowCount = controls.Length / 2;
+        table.ColumnCount = 2 * pairsPerRow;
+        table.RowCount = (controls.Length / 2 + pairsPerRow - 1) / pairsPerRow;
         table.AutoSize = true;
         table.AutoSizeMode = AutoSizeMode.GrowAndShrink;
+        for (int i = 0; i < table.ColumnCount; i++) { table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize)); }
         for (int i = 0; i < controls.Length; i++)
         {
             LayoutItem(controls[i]);
-            table.Controls.Add(controls[i], i % 2, i / 2);
+            table.Controls.Add(controls[i], (i / 2 % pairsPerRow) * 2 + i % 2, i / 2 / pairsPerRow);
         }
         return table;
     }
@@ -1220,7 +1219,7 @@ public sealed partial class MainForm4 : Form
     private static void LayoutItem(Control control)
     {
         if (control is Label || control is CheckBox || control is Button) { control.AutoSize = true; }
-        if (control is Label) { control.Anchor = AnchorStyles.Left; control.MaximumSize = new Size(150, 0); }
+        if (control is Label) { control.Anchor = AnchorStyles.Left; control.MaximumSize = new Size(130, 0); }
     }
 
     private static void LayoutReadOnly(params TextBox[] boxes)
@@ -1228,7 +1227,7 @@ public sealed partial class MainForm4 : Form
         foreach (TextBox box in boxes)
         {
             box.ReadOnly = true;
-            box.Width = 120;
+            box.Width = 100;
         }
     }
 

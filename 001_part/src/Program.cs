@@ -12,6 +12,10 @@ internal static class Program
     {
         AppDomain.CurrentDomain.UnhandledException += UnhandledExceptionHandler.HandleUnhandledException;
 
+        // The login starts a dozen downloads that each wait on a pool thread; Mono adds pool
+        // threads slowly, so without this the replies miss their timeout.
+        System.Threading.ThreadPool.SetMinThreads(32, 32);
+
         // Saved settings, loaded over the defaults.
         App.Settings = (AppSettings)App.Settings.Load();
         App.LoggerSetting = (LoggerSettings)App.LoggerSetting.Load();
