@@ -20,6 +20,8 @@ public class WebsiteFixture : IDisposable
 
     public WebsiteFixture()
     {
+        // As Program.Main does: the login's downloads each wait on a pool thread.
+        ThreadPool.SetMinThreads(32, 32);
         App.BaseFolder = Path.Combine(Path.GetTempPath(), "acars-website-" + Guid.NewGuid().ToString("N")) + "/";
         TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
         probe.Start();
