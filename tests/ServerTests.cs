@@ -30,6 +30,7 @@ public class WebsiteFixture : IDisposable
         Server = new WebsiteServer(port, Path.Combine(Path.GetDirectoryName(typeof(WebsiteServer).Assembly.Location), "website.xml"));
         Server.Start();
         App.Settings.URL = Server.Address;
+        App.Settings.MetarURL = Server.Address + "metar.php?ICAO=";
 
         string message = null;
         App.MessageEventHandler onMessage = m => message = m;

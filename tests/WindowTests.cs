@@ -110,6 +110,7 @@ public sealed class LoginSession : IDisposable
         App.BaseFolder = Path.Combine(Path.GetTempPath(), "acars-login-" + Guid.NewGuid().ToString("N")) + "/";
         App.Settings = new AppSettings();
         App.Settings.URL = server.Address;
+        App.Settings.MetarURL = server.Address + "metar.php?ICAO=";
         // A login of another test class would make LoginControl.Login return at once.
         LoginControl.SetIsLoggedIn(false);
 
