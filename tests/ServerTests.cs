@@ -98,6 +98,11 @@ public class ServerTests : IClassFixture<WebsiteFixture>
         Assert.True(site.RightPasswordLoggedIn);
         Assert.False(string.IsNullOrEmpty(Communication.SessionKey));
         Assert.Equal("VA0001", UserdataControl.UserProfile.PilotCode);
+
+        // The site's options come with the login reply.
+        Assert.True(SiteControlledOptions.SiteOption_ChatFunction);
+        Assert.Equal(240, SiteControlledOptions.SiteOption_FlightLevel_Default);
+        Assert.Equal(10000, SiteControlledOptions.SiteOption_LandingLight_Altitude);
     }
 
     [Fact]
@@ -174,5 +179,20 @@ public class ServerTests : IClassFixture<WebsiteFixture>
         }
         ChatMessage sent = ChatControl.Records.Last(m => m.Message == "Ready for departure");
         Assert.Equal(1, sent.PilotID);
+
+        // A session the site doesn't know is answered <response>fail</response>: not sent.
+        string key = Communication.SessionKey;
+        Communication.SessionKey = "unknown";
+        try
+        {
+            bool sentOk = true;
+            Assert.True(Until(h => ChatControl.MessageSent += h, h => ChatControl.MessageSent -= h,
+                () => ChatControl.SendMessage("Lost"), ok => { sentOk = ok; return true; }));
+            Assert.False(sentOk);
+        }
+        finally
+        {
+            Communication.SessionKey = key;
+        }
     }
 }
