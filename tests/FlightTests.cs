@@ -30,6 +30,7 @@ public class FlightTests : IDisposable
         Options.Option_AFK = false;
         Options.Option_Flight_Mapping = false;
         Options.Option_RecoveryFlight = false;
+        Options.Option_ScoringSystem = false;
         SiteControlledOptions.SiteOption_FlightTimer_ParkingBrake = false;
         SiteControlledOptions.SiteOption_FlightTimer_Engine = false;
 
@@ -40,6 +41,7 @@ public class FlightTests : IDisposable
         flight.ArrivalAirportIcao = "KJFK";
         flight.FlightLevel = 12000;
         flight.FlightType = "P";
+        flight.Route_Actual = "PVD MERIT";
         flight.LoadPassengers = 150;
         CurrentScheduleControl.Record = flight;
     }
@@ -62,6 +64,7 @@ public class FlightTests : IDisposable
         Play(Write("0 onground=0 brake=1 engines=2 alt=3000 gnd=20 gs=200 ias=200 fuel=8000",
                    "4 onground=1 brake=0 alt=20 gs=0 ias=0",
                    "8 brake=1"), 4);
+        Simulator.Release();
 
         Assert.Equal(Language.Trans.AircraftNotOnGround, FS_FlightTime.Start());
         WaitFor(() => !FS_Handler.Aircraft_IsAirbourne, 10);
@@ -188,6 +191,89 @@ public class FlightTests : IDisposable
         }
     }
 
+    // Scoring with the site's rules, fetched at the login: a bank of 45° in the climb takes the
+    // bank-angle points off, and the landing at -180 ft/min adds the B738 profile's soft-landing points.
+    [Fact]
+    public void ScoreLosesTheBankAnglePointsAndGainsTheLandingRatePoints()
+    {
+        Options.Option_ScoringSystem = true;
+        using (new WebsiteFixture())
+        {
+            // The rules and profiles have come once a start finds the aircraft's profile.
+            WaitFor(() => { ScoringControl.Start(); return ScoringControl.AircraftProfile_Active != null; }, 10);
+            Play(Write("0 onground=1 brake=1 engines=0 fuel=8000 alt=20 gnd=20",
+                       "2 brake=0 gs=20 engines=2",
+                       "4 gs=120 ias=120",
+                       "6 onground=0 alt=20 vs=1500",
+                       "8 alt=100 bank=45",
+                       "24 alt=500 bank=45",
+                       "26 bank=0 vs=-180",
+                       "40 alt=20 onground=1 vs=-180 gs=100",
+                       "41 vs=0 gs=20",
+                       "44 gs=0 brake=1"), 2);
+            Assert.Null(FS_FlightTime.Start());
+
+            WaitFor(() => Log().Contains("Score +10: LandRate"), 30);
+            Assert.Contains("Score -5: BankAngle", Log());
+            Assert.Equal(105, ScoringControl.CurrentScore);
+        }
+    }
+
+    // Flight recovery: a save in the air writes the recovery file; loading it after the flight
+    // brings back the flight number, airports, route, fuel and flight time.
+    [Fact]
+    public void RecoverySavedInTheAirIsLoadedBack()
+    {
+        Play(Airborne(), 4);
+        Assert.Null(FS_FlightTime.Start());
+        WaitFor(() => FS_Handler.Altitude_Above_Ground_Foot >= 1000 && FS_FlightTime.Total_Seconds > 0, 10);
+        Assert.True(FlightRetentionControl.Save());
+        int seconds = FS_FlightTime.Total_Seconds;
+        double fuel = FuelControl.FuelStart_LBS;
+        string file = FlightRetentionControl.Path + "VAA101.xml";
+        Assert.True(File.Exists(file));
+
+        FS_FlightTime.Reset();
+        FuelControl.Reset();
+        CurrentScheduleControl.Record = new Schedule();
+        Assert.True(FlightRetentionControl.Load(file));
+
+        Schedule back = CurrentScheduleControl.Record;
+        Assert.Equal(new[] { "VAA101", "KBOS", "KJFK", "PVD MERIT" }, new[] { back.FlightNumber, back.DepartureAirportIcao, back.ArrivalAirportIcao, back.Route_Actual });
+        Assert.Equal(fuel, FuelControl.FuelStart_LBS);
+        Assert.InRange(FS_FlightTime.Total_Seconds, seconds - 1, seconds);
+    }
+
+    // AFK check: due at once at any height, it is raised in the air during the flight, and
+    // Acknowledge ends it.
+    [Fact]
+    public void AfkCheckIsRaisedInTheAirAndAcknowledgeEndsIt()
+    {
+        Options.Option_AFK = true;
+        AFKControl.UseRandom = false;
+        AFKControl.Interval_Initial = 0;
+        AFKControl.MinimumAltitude = 0;
+        List<bool> raised = new List<bool>();
+        App.StatusEventHandler onCheck = active => { lock (raised) raised.Add(active); };
+        AFKControl.Updated += onCheck;
+        try
+        {
+            Play(Airborne(), 4);
+            Assert.Null(FS_FlightTime.Start());
+            WaitFor(() => { lock (raised) return raised.Contains(true); }, 10);
+            Assert.True(FS_Handler.Aircraft_IsAirbourne);
+
+            AFKControl.Acknowledge();
+            lock (raised) Assert.False(raised.Last());
+            Assert.Equal(1, AFKControl.Attempts);
+            Assert.Contains(Language.Trans.AFKAcknowledged, Log());
+        }
+        finally
+        {
+            AFKControl.Updated -= onCheck;
+        }
+    }
+
     /// <summary>
     /// The simulator closes and starts again with the flight file; FS_Handler finds it by itself.
     /// </summary>
@@ -205,6 +291,18 @@ public class FlightTests : IDisposable
         string file = Path.Combine(Path.GetTempPath(), "flight-" + Guid.NewGuid().ToString("N") + ".flight");
         File.WriteAllText(file, "title=Test\nstations=Cabin\n0 ready=1 engines=2 fuel=8000\n" + string.Join("\n", lines) + "\n");
         return file;
+    }
+
+    /// <summary>
+    /// A take-off from the gate to 1500 ft.
+    /// </summary>
+    private static string Airborne()
+    {
+        return Write("0 onground=1 brake=1 engines=2 fuel=8000 alt=20 gnd=20",
+                     "1 brake=0 gs=150 ias=150",
+                     "2 onground=0 alt=20 vs=3000",
+                     "10 alt=1500 vs=0 fuel=7800",
+                     "60 alt=1500 fuel=7000");
     }
 
     private static string Log()

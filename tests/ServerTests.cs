@@ -159,6 +159,23 @@ public class ServerTests : IClassFixture<WebsiteFixture>
     }
 
     [Fact]
+    public void NewsFillsTheArticlesWithTitleAndAuthor()
+    {
+        Options.Option_VA_News = true;
+        Assert.True(Until(h => ArticleControl.Updated += h, h => ArticleControl.Updated -= h,
+            () => ArticleControl.GetAll(), ok => ArticleControl.Records.Count > 0));
+        Assert.Equal(new[] { "New route to Philadelphia", "Summer event: the Boston shuttle" }, ArticleControl.Records.Select(a => a.Title));
+        Assert.Equal(new[] { "Alice Example", "Operations" }, ArticleControl.Records.Select(a => a.Author));
+    }
+
+    // The METAR address setting points at the stand-in.
+    [Fact]
+    public void MetarReportComesFromTheMetarAddress()
+    {
+        Assert.Equal("KBOS 021554Z 27012KT 10SM FEW050 SCT250 18/06 A3002", MetarReport.GetReport("KBOS").Trim());
+    }
+
+    [Fact]
     public void AChatMessageSentIsRetrieved()
     {
         Assert.True(Until(h => ChatControl.LoggedInChanged += h, h => ChatControl.LoggedInChanged -= h,

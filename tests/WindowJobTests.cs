@@ -179,6 +179,28 @@ public class WindowJobTests
         Simulator.FlightFilePath = null;
     }
 
+    // Flight map: with the flight's airports set, drawing the map writes the page and the picture
+    // under the pilot's folder; the picture marks KBOS at its top right and KJFK at its bottom left.
+    [Fact]
+    public void FlightMapDrawsBothAirports()
+    {
+        AirportControl.Records.Add(new Airport { ID = 1, Icao = "KBOS", Latitude = 42.3656, Longitude = -71.0096 });
+        AirportControl.Records.Add(new Airport { ID = 2, Icao = "KJFK", Latitude = 40.6413, Longitude = -73.7781 });
+        CurrentScheduleControl.Record.DepartureAirportIcao = "KBOS";
+        CurrentScheduleControl.Record.ArrivalAirportIcao = "KJFK";
+        GoogleMaps.SetData(8, "Map");
+
+        Assert.StartsWith(App.BaseFolder, GoogleMaps.Path);
+        Assert.Contains("map.png", File.ReadAllText(GoogleMaps.Path));
+        using (Bitmap map = new Bitmap(GoogleMaps.ImagePath))
+        {
+            Func<int, int, int, int, bool> marked = (left, top, right, bottom) =>
+                Enumerable.Range(left, right - left).Any(x => Enumerable.Range(top, bottom - top).Any(y => map.GetPixel(x, y).ToArgb() == Color.DarkGreen.ToArgb()));
+            Assert.True(marked(480, 0, 640, 120));
+            Assert.True(marked(0, 360, 160, 480));
+        }
+    }
+
     /// <summary>
     /// One refresh of the panel; its altitude, speed and distance lines.
     /// </summary>

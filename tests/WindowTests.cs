@@ -80,6 +80,36 @@ public partial class WindowTests : IClassFixture<LoginSession>
             new[] { "speedBox14", "speedBox16", "speedBox17", "speedBox7", "speedBox5" }.Select(box => LoginSession.Field<TextBox>(main, box).Text).ToArray()));
         Assert.True(session.Ui(() => LoginSession.Field<Button>(main, "actionButton3").Enabled));
     }
+
+    // A bid from the Schedule tab: the search and information groups come back on with the answer,
+    // and in Current Bids the bid can be flown and deleted.
+    [Fact]
+    public void E_ABidFromTheScheduleTabCanBeFlownAndDeleted()
+    {
+        MainForm4 main = session.MainWindow();
+        GroupBox search = LoginSession.Field<GroupBox>(main, "statusGroup");
+        GroupBox information = LoginSession.Field<GroupBox>(main, "settingsGroup");
+        DataGridView schedules = LoginSession.Field<DataGridView>(main, "statusGrid");
+        session.WaitFor(() => search.Enabled, "the schedule search");
+        session.Ui(() =>
+        {
+            LoginSession.Field<TabControl>(main, "mainTabs").SelectedTab = LoginSession.Field<TabPage>(main, "settingsTab");
+            ComboBox departure = LoginSession.Field<ComboBox>(main, "statusCombo");
+            departure.SelectedItem = departure.Items.OfType<Airport>().Single(a => a.Icao == "KPHL");
+            LoginSession.Field<Button>(main, "statusButton").PerformClick();
+        });
+        session.WaitFor(() => search.Enabled && schedules.Rows.Count == 2, "the schedules from KPHL");
+        session.Ui(() =>
+        {
+            schedules.Rows[0].Selected = true;
+            LoginSession.Field<Button>(main, "settingsButton").PerformClick();
+        });
+        session.WaitFor(() => LoginSession.Field<TextBox>(main, "settingsBox1").Text == Language.Trans.BidAdded, "the bid's answer");
+        Assert.True(session.Ui(() => search.Enabled && information.Enabled));
+
+        session.WaitFor(() => LoginSession.Field<DataGridView>(main, "exportGrid").Rows.Count == 1, "the bid in Current Bids");
+        Assert.True(session.Ui(() => LoginSession.Field<Button>(main, "exportButton3").Enabled && LoginSession.Field<Button>(main, "exportButton4").Enabled));
+    }
 }
 
 /// <summary>
@@ -111,6 +141,8 @@ public sealed class LoginSession : IDisposable
         App.Settings = new AppSettings();
         App.Settings.URL = server.Address;
         App.Settings.MetarURL = server.Address + "metar.php?ICAO=";
+        // The tabs of these tests, which Program.Main turns on.
+        Options.Option_Schedule = Options.Option_Current_Bids = true;
         // A login of another test class would make LoginControl.Login return at once.
         LoginControl.SetIsLoggedIn(false);
 

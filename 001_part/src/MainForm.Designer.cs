@@ -23,7 +23,9 @@ public sealed partial class MainForm : Form {
         splitContainer.IsSplitterFixed = true;
         splitContainer.Name = "splitContainer";
         splitContainer.Orientation = Orientation.Horizontal;
+        splitContainer.Panel1.BackColor = Color.Black;
         splitContainer.Panel1.Controls.Add(labelTitle);
+        splitContainer.Panel2.BackColor = Color.Black;
         splitContainer.Panel2.Controls.Add(labelStatus);
         splitContainer.Size = new Size(300, 100);
         splitContainer.SplitterDistance = 30;
@@ -40,6 +42,8 @@ public sealed partial class MainForm : Form {
         labelStatus.TextAlign = ContentAlignment.MiddleCenter;
 
         AutoScaleMode = AutoScaleMode.None;
+        BackColor = Color.Black;
+        ForeColor = Color.White;
         ClientSize = new Size(300, 100);
         Controls.Add(splitContainer);
         Font = new Font(StringTable.cho(-1115391055), 9.75F, FontStyle.Regular, GraphicsUnit.Point, 0);

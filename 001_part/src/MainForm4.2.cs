@@ -184,9 +184,8 @@ public sealed partial class MainForm4 : Form
         {
             CrossThread.UIThread(this, new Action(ShowConnectionError));
 
-            // ConfirmAction is called from the thread that raised the event, not through
-            // CrossThread.
-            if (App.Settings.ViewErrors) { ConfirmAction(Trans.ConnectionError, result.Error_Message); }
+            // The request's thread raises the event; the dialog is shown on the window's thread.
+            if (App.Settings.ViewErrors) { CrossThread.UIThread(this, delegate() { ConfirmAction(Trans.ConnectionError, result.Error_Message); }); }
         }
         else
         {

@@ -83,11 +83,15 @@ public sealed partial class MainForm4 : Form
 
         this.SetBidPanelVisible(true);
 
-        // With no bids the aircraft buttons are disabled, but EnableAircraftButton is still queued
-        // right after and runs in that order.
+        // With no bids Fly Bid and Delete Bid are disabled, with bids they are usable; Refresh
+        // Flights is turned on either way.
         if (BidControl.Records.Count == 0)
         {
             CrossThread.UIThread(this, new Action(DisableAircraftButtons));
+        }
+        else
+        {
+            CrossThread.UIThread(this, delegate() { exportButton3.Enabled = exportButton4.Enabled = true; });
         }
         CrossThread.UIThread(this, new Action(EnableAircraftButton));
     }
@@ -279,6 +283,7 @@ public sealed partial class MainForm4 : Form
         CrossThread.UIThread(this, delegate()
         {
             settingsBox1.Text = text;
+            EnableRefreshButtons();
         });
     }
 
@@ -776,13 +781,16 @@ public sealed partial class MainForm4 : Form
         if (active)
         {
             // Acknowledge is called whichever answer the pilot gives; the dialog only shows the
-            // pilot that the check happened.
-            if (ConfirmAction(Trans.AFKCheck, Trans.AFKActivated + StringTable.GetString(-1115390866) + Trans.AFKStatement))
+            // pilot that the check happened. It is shown on the window's thread.
+            CrossThread.UIThread(this, delegate()
             {
+                if (ConfirmAction(Trans.AFKCheck, Trans.AFKActivated + StringTable.GetString(-1115390866) + Trans.AFKStatement))
+                {
+                    AFKControl.Acknowledge();
+                    return;
+                }
                 AFKControl.Acknowledge();
-                return;
-            }
-            AFKControl.Acknowledge();
+            });
         }
     }
 

@@ -216,7 +216,7 @@ public sealed partial class MainForm4 : Form
         speedBox7.Text = CurrentScheduleControl.Record.Equipment.Icao;
         ShowAircraftInformation(CurrentScheduleControl.Record.Equipment);
         UpdateCargoLimit(sender, null);
-        statusBarLabel.Text = Trans.AircraftLoaded;
+        statusBarLabel.Text = Trans.AircraftLoaded.Replace("$", CurrentScheduleControl.Record.Equipment.FullName);
     }
 
     /// <summary>

@@ -187,7 +187,9 @@ namespace WebsiteStandIn
 
 			string key = Guid.NewGuid().ToString("N");
 			sessions[key] = pilot;
-			r.Field("status", "success").Field("sessionKey", key).Field("newVersion", version);
+			r.Field("status", "success").Field("sessionKey", key);
+			// The site's current version comes from the data file's options, else the client's own.
+			if (!options.Any(o => o.Name == "newVersion")) r.Field("newVersion", version);
 			r.Field("id", pilot["id"]).Field("pilotcode", pilot["pilotcode"]).Field("email", pilot["email"]);
 			r.Field("firstname", pilot["firstname"]).Field("lastname", pilot["lastname"]).Field("rank", pilot["rank"]);
 			r.Field("avatar", baseUrl + "images/avatar/" + pilot["pilotcode"] + ".png").Field("hub", pilot["hub"]);
@@ -335,8 +337,7 @@ namespace WebsiteStandIn
 		string DeleteBid(Rec pilot, Node search)
 		{
 			string value = Int(search.Leaf("scheduleid", 4)).ToString(Inv);
-			Rec bid = bids.FirstOrDefault(b => b["pilotid"] == pilot["id"] && b["bidid"] == value)
-				?? bids.FirstOrDefault(b => b["pilotid"] == pilot["id"] && b["scheduleid"] == value);
+			Rec bid = bids.FirstOrDefault(b => b["pilotid"] == pilot["id"] && b["scheduleid"] == value);
 			if (bid != null) bids.Remove(bid);
 			return new Reply().Field("message", bid != null ? "bid_deleted" : "bid_not_found").Done();
 		}

@@ -1,11 +1,14 @@
 // Part of the stand-in for the airline's website (stubs/Server): the HTTP side. XML requests are
 // posted as the raw body and answered on the reply's second line; the METAR service, the article
-// page and the images the client fetches are answered here too.
+// page and the images the client fetches are answered here too. It reads HTTP off a plain TCP
+// listener: Mono's HttpListener refuses a POST without a body length, which is how Mono's client
+// sends the METAR request.
 using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Net;
+using System.Net.Sockets;
 using System.Text;
 using System.Threading;
 
@@ -13,7 +16,7 @@ namespace WebsiteStandIn
 {
 	public class WebsiteServer : IDisposable
 	{
-		readonly HttpListener listener = new HttpListener();
+		readonly TcpListener listener;
 		readonly Website site;
 		readonly byte[] placeholder;
 		Thread loop;
@@ -22,7 +25,7 @@ namespace WebsiteStandIn
 		{
 			site = new Website(dataFile);
 			Address = "http://127.0.0.1:" + port + "/";
-			listener.Prefixes.Add(Address);
+			listener = new TcpListener(IPAddress.Loopback, port);
 			placeholder = BlankImage();
 		}
 
@@ -41,34 +44,45 @@ namespace WebsiteStandIn
 
 		public void Dispose()
 		{
-			listener.Close();
+			listener.Stop();
 		}
 
 		void Listen()
 		{
-			while (listener.IsListening)
+			while (true)
 			{
-				HttpListenerContext context;
-				try { context = listener.GetContext(); }
+				TcpClient client;
+				try { client = listener.AcceptTcpClient(); }
 				catch (Exception) { return; }
-				ThreadPool.QueueUserWorkItem(_ => Handle(context));
+				ThreadPool.QueueUserWorkItem(_ => { using (client) Handle(client.GetStream()); });
 			}
 		}
 
-		void Handle(HttpListenerContext context)
+		void Handle(NetworkStream response)
 		{
-			HttpListenerResponse response = context.Response;
 			try
 			{
-				string raw = context.Request.RawUrl;
+				// The request line, the headers up to the blank line, then a body of Content-Length
+				// bytes (none when the header is missing).
+				string raw = ReadLine(response).Split(' ')[1];
+				int length = 0;
+				string authority = Address.Substring(7, Address.Length - 8);
+				for (string header = ReadLine(response); header != string.Empty; header = ReadLine(response))
+				{
+					int colon = header.IndexOf(':');
+					string name = colon > 0 ? header.Substring(0, colon).Trim().ToLowerInvariant() : string.Empty;
+					if (name == "content-length") length = int.Parse(header.Substring(colon + 1).Trim());
+					if (name == "host") authority = header.Substring(colon + 1).Trim();
+				}
+				byte[] data = new byte[length];
+				for (int read = 0, n = 1; read < length && n > 0; read += n) n = response.Read(data, read, length - read);
+
 				int q = raw.IndexOf('?');
 				string path = (q < 0 ? raw : raw.Substring(0, q));
 				while (path.Contains("//")) path = path.Replace("//", "/");
 				string query = q < 0 ? string.Empty : raw.Substring(q + 1);
 				string lower = path.ToLowerInvariant();
-				string body;
-				using (StreamReader reader = new StreamReader(context.Request.InputStream, Encoding.UTF8))
-					body = reader.ReadToEnd();
+				string body = Encoding.UTF8.GetString(data);
 
 				if (lower.Contains("metar"))
 					Send(response, 200, "text/plain", site.Metar(Parameter(query, "ICAO")));
@@ -81,7 +95,7 @@ namespace WebsiteStandIn
 				else if (body.Trim() != string.Empty)
 				{
 					Node request = RequestReader.Read(body);
-					string baseUrl = "http://" + context.Request.Url.Authority + "/";
+					string baseUrl = "http://" + authority + "/";
 					if (request == null)
 						Send(response, 200, "text/plain", "EXCEPTION: the request could not be read\n");
 					else
@@ -128,18 +142,25 @@ namespace WebsiteStandIn
 			return int.TryParse(text, out value) ? value : 0;
 		}
 
-		static void Send(HttpListenerResponse response, int status, string type, string text)
+		static string ReadLine(Stream stream)
+		{
+			StringBuilder line = new StringBuilder();
+			for (int b = stream.ReadByte(); b >= 0 && b != '\n'; b = stream.ReadByte())
+				if (b != '\r') line.Append((char)b);
+			return line.ToString();
+		}
+
+		static void Send(Stream response, int status, string type, string text)
 		{
 			Send(response, status, type + "; charset=utf-8", new UTF8Encoding(false).GetBytes(text));
 		}
 
-		static void Send(HttpListenerResponse response, int status, string type, byte[] data)
+		static void Send(Stream response, int status, string type, byte[] data)
 		{
-			response.StatusCode = status;
-			response.ContentType = type;
-			response.ContentLength64 = data.Length;
-			response.OutputStream.Write(data, 0, data.Length);
-			response.OutputStream.Close();
+			byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 " + status + (status == 200 ? " OK" : " Error") + "\r\nContent-Type: " + type +
+				"\r\nContent-Length: " + data.Length + "\r\nConnection: close\r\n\r\n");
+			response.Write(head, 0, head.Length);
+			response.Write(data, 0, data.Length);
 		}
 
 		/// <summary>

@@ -38,12 +38,12 @@ namespace SimulatorStandIn
 
 		public void SaveFlight(string name)
 		{
-			if (open) Simulator.Command("save " + name);
+			if (open) Simulator.Save(name);
 		}
 
 		public void LoadFlight(string name)
 		{
-			if (open) Simulator.Command("load " + name);
+			if (open) Simulator.Load(name);
 		}
 
 		public void SetSimRate(int rate)
@@ -64,7 +64,9 @@ namespace SimulatorStandIn
 
 		public void SetPayload(int station, double pounds)
 		{
-			if (open) Simulator.Command("payload " + station + " " + System.Math.Round(pounds) + " lbs");
+			if (!open) return;
+			Simulator.Command("payload " + station + " " + System.Math.Round(pounds) + " lbs");
+			Simulator.Release();
 		}
 	}
 }

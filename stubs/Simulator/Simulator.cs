@@ -1,6 +1,8 @@
 // Stand-in for the flight simulator itself: it plays the flight file named by the environment
 // variable SIMULATOR_FLIGHT_FILE (or FlightFilePath), SIMULATOR_SPEED times faster than the clock,
-// and records the commands the program sends it (pause, message, save, load ...).
+// and records the commands the program sends it (pause, message, save, load ...). It holds the file's
+// first state, as a pilot waits at the gate, until the program starts a flight (its first payload
+// command); a load goes back to the moment of the save of that name.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -24,6 +26,8 @@ namespace SimulatorStandIn
 		static bool pausedByCommand;
 		static int simRateSet;
 		static double fuelChange;
+		static bool held;
+		static readonly Dictionary<string, double> saves = new Dictionary<string, double>();
 
 		public static bool IsRunning { get { lock (gate) return flight != null; } }
 
@@ -47,6 +51,7 @@ namespace SimulatorStandIn
 				pausedByCommand = false;
 				simRateSet = 0;
 				fuelChange = 0;
+				held = true;
 				clock.Restart();
 				return true;
 			}
@@ -62,7 +67,7 @@ namespace SimulatorStandIn
 		{
 			double elapsed = clock.Elapsed.TotalSeconds;
 			clock.Restart();
-			if (flight != null && !pausedByCommand) time += elapsed * Speed;
+			if (flight != null && !pausedByCommand && !held) time += elapsed * Speed;
 		}
 
 		internal static void Command(string text)
@@ -74,6 +79,25 @@ namespace SimulatorStandIn
 				Commands.Add(line);
 				Console.WriteLine("[simulator] " + line);
 			}
+		}
+
+		/// <summary>The flight file plays on from its first state.</summary>
+		public static void Release()
+		{
+			lock (gate) { Advance(); held = false; }
+		}
+
+		internal static void Save(string name)
+		{
+			Command("save " + name);
+			lock (gate) saves[name] = time;
+		}
+
+		/// <summary>Back to the flight-file time of the save of that name; a name never saved changes nothing.</summary>
+		internal static void Load(string name)
+		{
+			Command("load " + name);
+			lock (gate) if (saves.ContainsKey(name)) time = saves[name];
 		}
 
 		internal static void Pause(bool on)
