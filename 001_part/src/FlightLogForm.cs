@@ -227,6 +227,10 @@ public sealed class FlightLogForm : Form {
     /// hidden.
     /// </summary>
     private void FlightLogForm_FormClosing(object sender, FormClosingEventArgs e) {
+        if (e.CloseReason != CloseReason.UserClosing) {
+            return;
+        }
+
         Hide();
         e.Cancel = true;
     }
