@@ -60,6 +60,11 @@ public sealed class InfoPanelForm : Form
 
     protected override void Dispose(bool disposing)
     {
+        if (disposing)
+        {
+            UpdateTimer.Stop();
+            UpdateTimer.Dispose();
+        }
         if (disposing && components != null)
         {
             components.Dispose();
