@@ -540,9 +540,9 @@ public sealed partial class MainForm4 : Form
 
     void OnMessageDeleteClick(object sender, EventArgs e)
     {
-        // Uses the first selected cell, not column 0 of the selected row, so the ID is right only
-        // when that cell is in the ID column.
-        int id = Helpers.StringInTo_Integer(gridViewTwo.SelectedCells[0].Value.ToString());
+        // Uses column 0 of the row that owns the first selected cell, so the ID is read whichever
+        // column was clicked.
+        int id = Helpers.StringInTo_Integer(gridViewTwo.SelectedCells[0].OwningRow.Cells[0].Value.ToString());
         if (PrivateMessageControl.Delete(id))
         {
             gridBox4.Text = string.Empty;
