@@ -28,7 +28,7 @@ public class WindowJobTests
 
     // Record browser: Load fills the grid from the records of the kind picked (aircraft, airports,
     // airlines); the airport distance is in km, or in miles when the fuel display is set to 1; an
-    // empty list leaves the grid empty and Load disabled.
+    // empty list leaves the grid empty and Load enabled for another kind.
     [Fact]
     public void RecordBrowserShowsTheAircraftAirportAndAirlineRecords()
     {
@@ -69,7 +69,7 @@ public class WindowJobTests
                 AirlineControl.Records.Clear();
                 load.PerformClick();
                 Assert.Empty(grid.Rows.Cast<DataGridViewRow>());
-                Assert.False(load.Enabled);
+                Assert.True(load.Enabled);
             }
         });
     }

@@ -368,10 +368,11 @@ public sealed partial class RecordBrowserForm : Form
     #region Methods
     private void Button_Load_Click ( object sender, EventArgs e )
     {
-        // The button is disabled before the rebuild and re-enabled only inside the non-empty
-        // branch of each setup. An empty list therefore leaves it disabled.
+        // The button is disabled before the rebuild and re-enabled once the rebuild is done,
+        // whether or not the list has records.
         Button_Load.Enabled = false;
         Substrings ( );
+        Button_Load.Enabled = true;
     }
 
     private bool Message_Box ( string caption, string message )
