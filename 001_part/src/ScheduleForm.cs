@@ -225,6 +225,11 @@ public sealed partial class ScheduleForm : Form
 
         CrossThread.UIThread(this, () =>
         {
+            btnMyFlightPlan.Enabled =
+            btnSearch.Enabled =
+            txtSearch.Enabled =
+            chkCharterFlight.Enabled = true;
+
             MessageBoxHelper.ee(App.ApplicationName, uiMessage);
         });
     }
@@ -250,6 +255,7 @@ public sealed partial class ScheduleForm : Form
                 // allows only 0.
                 numLoad.Value = 0;
                 numLoad.Maximum = currentSchedule.Equipment.MaxPax;
+                btnSave.Enabled = true;
                 numLoad.Enabled = true;
             });
         }
