@@ -74,12 +74,13 @@ public class WindowJobTests
         });
     }
 
-    // Sound settings: the volume slider and the sound choices are applied at once, and Cancel puts a new default Sound in place of
-    // the edited one.
+    // Sound settings: the volume slider and the sound choices are applied at once, and Cancel puts
+    // the last saved sounds back in place of the edited ones.
     [Fact]
-    public void SoundSettingsCancelPutsTheDefaultsBack()
+    public void SoundSettingsCancelPutsTheSavedValuesBack()
     {
         SoundControl.SoundFile = new Sound { VSpeed_V1_Setting = 140 };
+        SoundControl.SoundFile.Save();
         OnUiThread(() =>
         {
             using (SoundSettingsForm form = new SoundSettingsForm())
@@ -96,7 +97,7 @@ public class WindowJobTests
                 Assert.Equal(150, SoundControl.SoundFile.VSpeed_V1_Setting);
 
                 Field<Button>(form, "buttonCancel").PerformClick();
-                Assert.Equal(new Sound().VSpeed_V1_Setting, SoundControl.SoundFile.VSpeed_V1_Setting);
+                Assert.Equal(140, SoundControl.SoundFile.VSpeed_V1_Setting);
                 Assert.False(form.Visible);
             }
         });

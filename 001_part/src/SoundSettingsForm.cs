@@ -9,8 +9,8 @@ using static galsaRio.Language;
 /// <summary>
 /// Settings window that edits the shared SoundControl.SoundFile object in place. Every choose,
 /// numeric, combo and mute handler writes into that object straight away, so previews and other
-/// readers see a change before Save is pressed. Save persists the object. Defaults and Cancel both
-/// replace it with a fresh Sound instance.
+/// readers see a change before Save is pressed. Save persists the object. Defaults replaces it
+/// with a fresh Sound instance, and Cancel reloads the last saved values.
 /// </summary>
 public sealed class SoundSettingsForm : Form
 {
@@ -2699,12 +2699,12 @@ public sealed class SoundSettingsForm : Form
 
     /// <summary>
     /// Edits were already applied to SoundFile as they were made. This replaces the whole object
-    /// with a new Sound instance, not with the values that were last saved. The button's
-    /// DialogResult is Cancel.
+    /// with the values that were last saved, reloaded from its file, or with the defaults when
+    /// nothing was saved. The button's DialogResult is Cancel.
     /// </summary>
     private void buttonCancel_Click(object sender, EventArgs e)
     {
-        SoundControl.SoundFile = new Sound();
+        SoundControl.SoundFile = (Sound)new Sound().Load();
         Close();
     }
 
