@@ -190,7 +190,14 @@ namespace galsaRio
         /// </summary>
         private static void AsyncCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // If DoWork threw, reading e.Result throws here instead of giving null.
+            // If DoWork threw, reading e.Result would throw, so the error counts as a failed load.
+            if (e.Error != null)
+            {
+                Logger.Exception(e.Error.Message);
+                aircraftEventHandler(false);
+                return;
+            }
+
             string data = (string)e.Result;
 
             if (SiteControlledOptions.SiteOption_AircraftFile)
