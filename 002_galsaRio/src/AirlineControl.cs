@@ -155,6 +155,12 @@ namespace galsaRio
         /// </summary>
         private static void AsyncCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                airlineEventHandler(false);
+                return;
+            }
+
             string data = (string)e.Result;
 
             if (SiteControlledOptions.SiteOption_AirlineFile)
