@@ -19,6 +19,7 @@ namespace galsaRio
         static System.Timers.Timer distanceTimer = new System.Timers.Timer();
         public static List<Airport> Records = new List<Airport>();
         static Int32 retryCount;
+        static readonly Object recordsLock = new Object();
 
         static AirportControl()
         {
@@ -124,66 +125,72 @@ namespace galsaRio
         {
             // Without a simulator connection the distances and order stay as they were.
             if (!FS_Handler.IsConnected) { return; }
-            foreach (Airport airport in Records)
+            lock (recordsLock)
             {
-                airport.DistanceAwayMiles = Calculations.GetDistanceBetweenCoordinates(airport.Longitude, airport.Latitude, FS_Handler.Longitude, FS_Handler.Latitude).Miles;
-                airport.DistanceAwayKilometers = Calculations.GetDistanceBetweenCoordinates(airport.Longitude, airport.Latitude, FS_Handler.Longitude, FS_Handler.Latitude).Kilometers;
+                foreach (Airport airport in Records)
+                {
+                    airport.DistanceAwayMiles = Calculations.GetDistanceBetweenCoordinates(airport.Longitude, airport.Latitude, FS_Handler.Longitude, FS_Handler.Latitude).Miles;
+                    airport.DistanceAwayKilometers = Calculations.GetDistanceBetweenCoordinates(airport.Longitude, airport.Latitude, FS_Handler.Longitude, FS_Handler.Latitude).Kilometers;
+                }
+                // A new sorted list is assigned rather than sorting in place, so code already
+                // enumerating the old list does not see it change during the enumeration.
+                Records = Records.OrderBy(DistanceKey).ToList();
             }
-            // A new sorted list is assigned rather than sorting in place, so code already
-            // enumerating the old list does not see it change during the enumeration.
-            Records = Records.OrderBy(DistanceKey).ToList();
         }
 
         static Boolean ParseAirports(String e)
         {
-            // The old list is cleared before parsing, so a failed parse leaves Records empty.
-            Records.Clear();
-            try
+            lock (recordsLock)
             {
-                XmlDocument document = new XmlDocument();
-                document.LoadXml(e);
-                XmlNodeList ids = document.GetElementsByTagName("Airport_ID");
-                XmlNodeList icaos = document.GetElementsByTagName("Airport_ICAO");
-                XmlNodeList names = document.GetElementsByTagName("Airport_Name");
-                XmlNodeList countries = document.GetElementsByTagName("Airport_Country");
-                XmlNodeList latitudes = document.GetElementsByTagName("Airport_Latitude");
-                XmlNodeList longitudes = document.GetElementsByTagName("Airport_Longitude");
-                XmlNodeList hubs = document.GetElementsByTagName("Airport_Hub");
-                XmlNodeList fuelPrices = document.GetElementsByTagName("Airport_FuelPrice");
-                XmlNodeList chartLinks = document.GetElementsByTagName("Airport_ChartLink");
-                // Each tag list is read by the same index as Airport_ID. The count comes from the
-                // ID tags only, and Check_XML supplies the value when another list is shorter.
-                for (int index = 0; index < ids.Count; index++)
+                // The old list is cleared before parsing, so a failed parse leaves Records empty.
+                Records.Clear();
+                try
                 {
-                    Airport airport = new Airport();
-                    airport.ID = Helpers.StringInTo_Integer(Helpers.Check_XML(ids, index));
-                    airport.Icao = Helpers.Check_XML(icaos, index);
-                    airport.Name = Helpers.Check_XML(names, index);
-                    airport.Country = Helpers.Check_XML(countries, index);
-                    airport.Latitude = Helpers.StringInTo_Double(Helpers.Check_XML(latitudes, index));
-                    airport.Longitude = Helpers.StringInTo_Double(Helpers.Check_XML(longitudes, index));
-                    // Only the exact text "1" marks a hub. Any other value, including a missing
-                    // one, gives false.
-                    airport.Hub = Helpers.Check_XML(hubs, index) == "1" ? true : false;
-                    airport.FuelPrice = Helpers.Check_XML(fuelPrices, index);
-                    airport.ChartLink = Helpers.Check_XML(chartLinks, index);
-                    Records.Add(airport);
+                    XmlDocument document = new XmlDocument();
+                    document.LoadXml(e);
+                    XmlNodeList ids = document.GetElementsByTagName("Airport_ID");
+                    XmlNodeList icaos = document.GetElementsByTagName("Airport_ICAO");
+                    XmlNodeList names = document.GetElementsByTagName("Airport_Name");
+                    XmlNodeList countries = document.GetElementsByTagName("Airport_Country");
+                    XmlNodeList latitudes = document.GetElementsByTagName("Airport_Latitude");
+                    XmlNodeList longitudes = document.GetElementsByTagName("Airport_Longitude");
+                    XmlNodeList hubs = document.GetElementsByTagName("Airport_Hub");
+                    XmlNodeList fuelPrices = document.GetElementsByTagName("Airport_FuelPrice");
+                    XmlNodeList chartLinks = document.GetElementsByTagName("Airport_ChartLink");
+                    // Each tag list is read by the same index as Airport_ID. The count comes from the
+                    // ID tags only, and Check_XML supplies the value when another list is shorter.
+                    for (int index = 0; index < ids.Count; index++)
+                    {
+                        Airport airport = new Airport();
+                        airport.ID = Helpers.StringInTo_Integer(Helpers.Check_XML(ids, index));
+                        airport.Icao = Helpers.Check_XML(icaos, index);
+                        airport.Name = Helpers.Check_XML(names, index);
+                        airport.Country = Helpers.Check_XML(countries, index);
+                        airport.Latitude = Helpers.StringInTo_Double(Helpers.Check_XML(latitudes, index));
+                        airport.Longitude = Helpers.StringInTo_Double(Helpers.Check_XML(longitudes, index));
+                        // Only the exact text "1" marks a hub. Any other value, including a missing
+                        // one, gives false.
+                        airport.Hub = Helpers.Check_XML(hubs, index) == "1" ? true : false;
+                        airport.FuelPrice = Helpers.Check_XML(fuelPrices, index);
+                        airport.ChartLink = Helpers.Check_XML(chartLinks, index);
+                        Records.Add(airport);
+                    }
+                    // Both branches return true, so an empty but well-formed list still counts as a
+                    // successful load and is not retried. Only an exception returns false.
+                    if (Records.Count > 0)
+                    {
+                        return true;
+                    }
+                    else
+                    {
+                        return true;
+                    }
                 }
-                // Both branches return true, so an empty but well-formed list still counts as a
-                // successful load and is not retried. Only an exception returns false.
-                if (Records.Count > 0)
+                catch (Exception ex)
                 {
-                    return true;
+                    Logger.Exception(ex.Message);
+                    return false;
                 }
-                else
-                {
-                    return true;
-                }
-            }
-            catch (Exception ex)
-            {
-                Logger.Exception(ex.Message);
-                return false;
             }
         }
 
