@@ -35,7 +35,7 @@ namespace galsaRio.AirportData
         /// gives "A12". Any other prefix is ignored. Setting Name stores only the prefix and leaves
         /// Number unchanged.
         /// </summary>
-        public String Name { get { if (GetNamePrefix().Length == 1) { return GetNamePrefix() + Number; } return Number; } set { SetNamePrefix(value); } }
+        public String Name { get { if (GetNamePrefix() != null && GetNamePrefix().Length == 1) { return GetNamePrefix() + Number; } return Number; } set { SetNamePrefix(value); } }
 
         public String Number { get { return number; } set { number = value; } }
 
