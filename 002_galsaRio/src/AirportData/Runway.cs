@@ -117,10 +117,10 @@ namespace galsaRio.AirportData
             }
             set
             {
-                // Only the exact lowercase text "abandoned" maps to "Open". Every other value,
-                // including null, maps to "Closed".
-                if (value == "abandoned") { SetStatus("Open"); return; }
-                SetStatus("Closed");
+                // Only the exact lowercase text "abandoned" maps to "Closed". Every other value,
+                // including null, maps to "Open".
+                if (value == "abandoned") { SetStatus("Closed"); return; }
+                SetStatus("Open");
             }
         }
 
