@@ -384,7 +384,7 @@ namespace galsaRio
 							_AppendData.Threshold_Latitude = _Lat;
 							_AppendData.Threshold_Longitude = _Lon;
 							_AppendData.Threshold_Offset = _Threshold_Offset;
-							_AppendData.Width = _Surface;
+							_AppendData.Width = (int)_Width;
 							Runways.Add(_AppendData);
 
 							// Increment Counter
