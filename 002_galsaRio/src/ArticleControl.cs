@@ -90,8 +90,7 @@ namespace galsaRio {
             e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface("article.listatomfeed")).Data;
         }
         private static void bckWorkSetoutArticles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            Set_Highlights((string)e.Result);
-            bckWorkSetoutArticlesComplete(true);
+            bckWorkSetoutArticlesComplete(Set_Highlights((string)e.Result));
         }
 
         /// <summary>
