@@ -143,7 +143,11 @@ namespace galsaRio{
         /// </summary>
         private static void bckWorkSendSchedule_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
             XmlDocument xDoc = new XmlDocument();
-            xDoc.LoadXml((string)e.Result);
+            try {
+                xDoc.LoadXml((string)e.Result);
+            } catch (Exception ex) {
+                Logger.Exception(ex.Message);
+            }
 
             XmlNodeList messages = xDoc.GetElementsByTagName("message");
 
