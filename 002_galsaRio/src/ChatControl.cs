@@ -184,7 +184,8 @@ namespace galsaRio
             if (!ret.Error)
             {
                 XmlDocument doc = new XmlDocument();
-                doc.LoadXml(ret.Data);
+                try { doc.LoadXml(ret.Data); }
+                catch (XmlException) { IsLoggedIn = false; return; }
 
                 XmlNodeList LastID = doc.GetElementsByTagName("lastid");
                 // The server's lastid becomes the starting point for polling; if it is missing or
@@ -194,8 +195,9 @@ namespace galsaRio
                 IsLoggedIn = true;
 
                 timer.Interval = 1000;
-                // The handler is added again on every successful login, so after several logins
-                // each tick runs timer_Tick once per login.
+                // The handler is removed before it is added, so each tick runs timer_Tick once
+                // however many logins have occurred.
+                timer.Elapsed -= new ElapsedEventHandler(timer_Tick);
                 timer.Elapsed += new ElapsedEventHandler(timer_Tick);
                 timer.Enabled = true;
             }
@@ -311,7 +313,13 @@ namespace galsaRio
                 return;
             }
             XmlDocument doc = new XmlDocument();
-            doc.LoadXml(ret.Data);
+            try { doc.LoadXml(ret.Data); }
+            catch (XmlException)
+            {
+                Fire_MessageReceived(false);
+                Fire_RetrievingMessages(false);
+                return;
+            }
             XmlNodeList Records_ID = doc.GetElementsByTagName("id");
             XmlNodeList Records_PilotID = doc.GetElementsByTagName("pilotid");
             XmlNodeList Records_Message = doc.GetElementsByTagName("message");
