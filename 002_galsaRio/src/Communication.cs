@@ -189,9 +189,18 @@ namespace galsaRio
             { 
                 ret.Data = str[1];
                 XmlDocument doc = new XmlDocument();
-                // A second line that is not valid XML throws here, outside the try, and
-                // Working(false) is then never raised.
-                doc.LoadXml(ret.Data);
+                // A second line that is not valid XML is reported as an error, keeping the
+                // message of an EXCEPTION line.
+                try
+                {
+                    doc.LoadXml(ret.Data);
+                }
+                catch (XmlException xmlexp)
+                {
+                    Logger.Exception(xmlexp.Message);
+                    if (!ret.Error) ret.Error_Message = xmlexp.Message;
+                    ret.Error = true;
+                }
                 XmlNodeList responsetag = doc.GetElementsByTagName("response");
                 XmlNodeList resposecon = doc.GetElementsByTagName("content");
                 if (responsetag.Count > 0)
