@@ -459,7 +459,7 @@ namespace galsaRio
                 }
                 else
                 {
-                    CurrentScheduleControl.Record.TimeDeparture_Actual = string.Format("{0:hh:mm}", System.DateTime.UtcNow);
+                    CurrentScheduleControl.Record.TimeDeparture_Actual = string.Format("{0:HH:mm}", System.DateTime.UtcNow);
                 }
             }
             else
@@ -470,7 +470,7 @@ namespace galsaRio
                 }
                 else
                 {
-                    CurrentScheduleControl.Record.TimeDeparture_Actual = string.Format("{0:hh:mm}", System.DateTime.Now);
+                    CurrentScheduleControl.Record.TimeDeparture_Actual = string.Format("{0:HH:mm}", System.DateTime.Now);
                 }
             }
 
