@@ -1209,7 +1209,7 @@ namespace galsaRio
             XmlNodeList xmlNodeListTime_FS_Local = xmlDoc.GetElementsByTagName("TimeFSLocal");
             XmlNodeList xmlNodeListTime_FS_Zulu = xmlDoc.GetElementsByTagName("TimeFSZulu");
             XmlNodeList xmlNodeListEntyStr = xmlDoc.GetElementsByTagName("Message");
-            XmlNodeList xmlNodeListWarning = xmlDoc.GetElementsByTagName("Warning");
+            XmlNodeList xmlNodeListWarning = xmlDoc.SelectNodes("//LogEntry/Warning");
 
             FlightLog.Clear();
             for (var i = 0; i < xmlNodeListEntryNum.Count; i++)
