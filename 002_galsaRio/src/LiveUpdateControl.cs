@@ -161,12 +161,20 @@ namespace galsaRio
         /// </summary>
         private static void w_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null) return;
             CommReturn result = (CommReturn)e.Result;
             XmlDocument doc = new XmlDocument();
             // Without a resolver, no external DTDs or entities are fetched while loading the
             // reply.
             doc.XmlResolver = null;
-            doc.LoadXml(result.Data);
+            try
+            {
+                doc.LoadXml(result.Data);
+            }
+            catch (XmlException)
+            {
+                return;
+            }
             XmlNodeList time = doc.GetElementsByTagName(XMLProperties.UpdateTimeRemainingElement);
             XmlNodeList distance = doc.GetElementsByTagName(XMLProperties.UpdateDistanceRemainingElement);
             // Only the first matching element of each kind is used.
