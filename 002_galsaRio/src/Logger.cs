@@ -182,7 +182,7 @@ namespace galsaRio
             }
 
             // Record the occurrence to the day's tracker log
-            if (Monitor.TryEnter(_Dupli))
+            if (Monitor.TryEnter(_Dupli, Timeout.Infinite))
             {
                 try
                 {
