@@ -115,11 +115,13 @@ namespace galsaRio
         {
             if (!Options.Option_Metar) return; // If not enabled, leave!
 
-            // Metar_Departure and Metar_Arrival stay null until a fetch has completed, and Replace
-            // on a null report throws.
+            // Metar_Departure and Metar_Arrival stay null until a fetch has completed, and a null
+            // report is not logged.
             String report = Metar_Departure; // The departure report
 
             if (Arrive) report = Metar_Arrival; // Using the arrival report.
+
+            if (report == null) return;
 
             // Strips the report-type words so only the body goes to the log; every occurrence is
             // removed, not just a leading one.
