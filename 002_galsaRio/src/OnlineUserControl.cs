@@ -318,7 +318,7 @@ namespace galsaRio
         #region Public Variables
 
         /// <summary>
-        /// Cleared and refilled by Parse_GetAll on the UI side of the worker; readers should not
+        /// Replaced with a newly filled list by Parse_GetAll after each refresh; readers should not
         /// hold on to the list across a refresh.
         /// </summary>
         public static List<OnlineUser> Records = new List<OnlineUser>();
@@ -453,9 +453,9 @@ namespace galsaRio
         /// <param name="data">The xml data returned by the server</param>
         private static Boolean Parse_GetAll(String data)
         {
-            // Cleared before parsing, so a failed parse leaves the list empty rather than keeping
-            // the old entries.
-            Records.Clear(); // Clear list
+            // Filled in a new list that is swapped in afterwards, so a failed parse leaves the list
+            // empty rather than keeping the old entries.
+            List<OnlineUser> records = new List<OnlineUser>(); // New list
 
             try
             {
@@ -528,11 +528,12 @@ namespace galsaRio
                     usr.MessageLog = Helpers.Check_XML(messagelog, i);
                     usr.LastUpdate = Helpers.Check_XML(lastupdate, i);
                     usr.Client = Helpers.Check_XML(client, i);
-                    Records.Add(usr);
+                    records.Add(usr);
                 }
+                Records = records;
 
                 // Notify listeners about status
-                if (Records.Count > 0)
+                if (records.Count > 0)
                 {
                     Event_Updated(true);
                 }
@@ -547,6 +548,7 @@ namespace galsaRio
                 // The exception message is logged and false is returned; listeners get no Updated
                 // event in this case.
                 Logger.Exception(ex.Message);
+                Records = new List<OnlineUser>();
                 return false;
             }
         }
