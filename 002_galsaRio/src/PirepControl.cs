@@ -158,6 +158,9 @@ namespace galsaRio
                 }
             }
 
+            // A live filing sends the current flight, not a saved file.
+            SetSavedPirepPath(null);
+
             var PirepWorker = new BackgroundWorker();
 
             //Define Events for the BGW
@@ -221,6 +224,13 @@ namespace galsaRio
         /// </summary>
         private static void PirepWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Logger.Info(e.Error.Message);
+                OnUpdated(false);
+                return;
+            }
+
             CommReturn Data = (CommReturn)e.Result;
 
             //Check to See if Error
@@ -244,8 +254,16 @@ namespace galsaRio
 
             //If no error, Create a xmlNodeList Class
             var Response = new XmlDocument();
-            // LoadXml throws on a body that is not well-formed XML; nothing here catches it.
-            Response.LoadXml(Data.Data);
+            // LoadXml throws on a body that is not well-formed XML; that counts as a failed filing.
+            try
+            {
+                Response.LoadXml(Data.Data);
+            }
+            catch (XmlException)
+            {
+                OnUpdated(false);
+                return;
+            }
 
             XmlNodeList XMLResponse = Response.GetElementsByTagName(musl("-1925277879"));
             XmlNodeList PirepIDNode = Response.GetElementsByTagName(musl("-1925277765"));
@@ -255,7 +273,8 @@ namespace galsaRio
                 Filed_Pirep_ID = Helpers.Check_XML(PirepIDNode, 0);
 
                 //Save the Pirep Sent to File
-                SaveSentPirep(CreatePirepString());
+                bool tmpSavedFiling = GetSavedPirepPath() != null;
+                SaveSentPirep(tmpSavedFiling ? LoadSavedPirep() : CreatePirepString());
 
                 //Log Final Acars Data
                 cylaVik.SetPirepId(Filed_Pirep_ID);
@@ -266,7 +285,10 @@ namespace galsaRio
                 RemoveSentPirep();
 
                 //Reset
-                Reset();
+                if (tmpSavedFiling)
+                    SetSavedPirepPath(null);
+                else
+                    Reset();
 
                 if (Options.Option_Logbook)
                     LogbookControl.GetAll();
@@ -401,7 +423,7 @@ namespace galsaRio
 
         private static void RemoveSentPirep()
         {
-            string tmp_Filename = SaveFolder + @"\" + GetSavePirepId();
+            string tmp_Filename = GetSavedPirepPath() ?? SaveFolder + @"\" + GetSavePirepId();
             FileSystem.DeleteFile(tmp_Filename);
         }
 
