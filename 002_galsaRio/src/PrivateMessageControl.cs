@@ -16,7 +16,7 @@ namespace galsaRio
     public static class PrivateMessageControl
     {
         /// <summary>
-        /// Replaced wholesale by each successful or failed fetch: Process_GetAll clears it before
+        /// Replaced wholesale by each fetch that returns a reply: Process_GetAll clears it before
         /// parsing, so a parse failure leaves it empty rather than stale.
         /// </summary>
         public static List<PrivateMessage> Records;
@@ -99,8 +99,8 @@ namespace galsaRio
 
         static void BackgroundWorker_GetAll(object sender, DoWorkEventArgs e)
         {
-            // Runs on the worker thread. Any exception thrown here surfaces as e.Error, and
-            // reading e.Result in the completed handler then throws again.
+            // Runs on the worker thread. Any exception thrown here surfaces as e.Error, which
+            // the completed handler checks before reading e.Result.
             e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface(Helpers.DecodeString("getmessages"))).Data;
         }
 
@@ -108,6 +108,13 @@ namespace galsaRio
         {
             // Passes the raw response on to be parsed; Updated carries only success or failure,
             // and listeners reread Records.
+            if (e.Error != null)
+            {
+                Logger.Exception(e.Error.Message);
+                Updated_Fire(false);
+                return;
+            }
+
             if (Process_GetAll((string)e.Result))
             {
                 Updated_Fire(true);
