@@ -195,9 +195,9 @@ namespace galsaRio
         {
             get
             {
-                // Uses the raw field rather than Equipment, so this throws if no aircraft was ever
+                // Uses Equipment, so a blank aircraft stands in if no aircraft was ever
                 // assigned.
-                if (Equipment_Get().MaxPax == 0)
+                if (Equipment.MaxPax == 0)
                 {
                     return 0;
                 }
@@ -224,7 +224,7 @@ namespace galsaRio
         {
             get
             {
-                if (Equipment_Get().MaxCargo == 0)
+                if (Equipment.MaxCargo == 0)
                 {
                     return 0;
                 }
