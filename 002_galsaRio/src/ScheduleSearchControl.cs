@@ -10,7 +10,8 @@ namespace galsaRio
     {
         #region Event
         /// <summary>
-        /// Raised with true after every finished search, whether or not the reply could be parsed.
+        /// Raised with true after every finished search, whether or not the reply could be parsed,
+        /// and with false when the request itself failed.
         /// </summary>
         public static event App.StatusEventHandler Updated;
 
@@ -129,9 +130,9 @@ namespace galsaRio
 
             string xmlSwitch = Global.UI.SCHEDULE_SEARCH;
 
-            // Any non-null flight number, even an empty one, switches to the flight number request
+            // Any non-empty flight number switches to the flight number request
             // type.
-            if (record.FlightNumber != null)
+            if (!string.IsNullOrEmpty(record.FlightNumber))
             {
                 xmlSwitch = Global.UI.SCHEDULE_SEARCH_FLIGHTNUM;
             }
@@ -146,6 +147,12 @@ namespace galsaRio
         {
             // This runs on the thread that started the worker, so Records is changed there and not
             // on the background thread.
+            if (e.Error != null)
+            {
+                Logger.Exception(e.Error.Message);
+                RaiseUpdated(false);
+                return;
+            }
             ProcessXML((string)e.Result);
             RaiseUpdated(true);
         }
