@@ -45,13 +45,13 @@ namespace galsaRio
         }
 
         /// <summary>
-        /// Short form keeps only the first letter of the last name. LastName[0] throws when
-        /// LastName is null or empty, e.g. on a new User.
+        /// Short form keeps only the first letter of the last name. A null or empty LastName,
+        /// e.g. on a new User, adds no letter.
         /// </summary>
         [XmlElement(ElementName = "kvac_pilotname")]
         public string Kvac_PilotName
         {
-            get { return PilotCode + " " + FirstName + " " + LastName[0]; }
+            get { return PilotCode + " " + FirstName + " " + (string.IsNullOrEmpty(LastName) ? "" : LastName[0].ToString()); }
         }
 
         [XmlElement(ElementName = "pilotcode")]
