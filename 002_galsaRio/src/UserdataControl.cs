@@ -147,8 +147,8 @@ namespace galsaRio
 
         private static void GetAll_DoWork(object sender, DoWorkEventArgs e)
         {
-            // This asks with the aircraft command yet parses the reply as pilots.
-            string result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface(XMLConstants.AIRCRAFTGETALL)).Data;
+            // Asks with the pilots command and parses the reply as pilots.
+            string result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface(XMLConstants.USERSGETALL)).Data;
             e.Result = result;
         }
 
