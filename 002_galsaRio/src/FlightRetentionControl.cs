@@ -24,8 +24,9 @@ namespace galsaRio
         public static void Start()
         {
             FileSystem.CheckFolder(Path);
-            // The handler is attached on every call, so calling Start() twice would run each tick
-            // twice.
+            // The handler is removed before it is added, so each tick runs it once however many
+            // flights have been started.
+            mTimer.Elapsed -= new ElapsedEventHandler(TimerEventProcessor);
             mTimer.Elapsed += new ElapsedEventHandler(TimerEventProcessor);
             mTimer.Interval = 1000;
             mTimer.Enabled = true;
@@ -392,6 +393,7 @@ namespace galsaRio
         public static void Start()
         {
             //Check triggering values every 100 milliseconds
+            mTimer.Elapsed -= new ElapsedEventHandler(TimerEventProcessor);
             mTimer.Elapsed += new ElapsedEventHandler(TimerEventProcessor);
             mTimer.Interval = 100;
             mTimer.Enabled = true;
