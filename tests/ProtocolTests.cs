@@ -231,6 +231,26 @@ public class ProtocolTests
         {
             LoginControl.LoginChanged -= handler;
         }
+
+        // A failed request's reply reaches the bid and live update handlers as a failure, and a
+        // METAR that never came is not logged.
+        string message = null;
+        App.MessageEventHandler onSent = m => message = m;
+        BidControl.Sent += onSent;
+        try
+        {
+            Call(typeof(BidControl), "bckWorkSendSchedule_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs("-ERROR-", null, false));
+            Assert.Equal(Language.Trans.TryAgain, message);
+        }
+        finally
+        {
+            BidControl.Sent -= onSent;
+        }
+        Call(typeof(LiveUpdateControl), "w_RunWorkerCompleted", null, new RunWorkerCompletedEventArgs(new CommReturn { Error = true, Data = "-ERROR-" }, null, false));
+        Options.Option_Metar = true;
+        int logged = LogControl.Records.Count;
+        MetarReport.LogMetar(false);
+        Assert.Equal(logged, LogControl.Records.Count);
     }
 
     [Fact]
@@ -281,6 +301,8 @@ public class ProtocolTests
             AirportDataControl.Updated -= handler;
         }
         Assert.Equal(18, AirportDataControl.Runways.Count);
+        Assert.All(AirportDataControl.Runways, r => Assert.Equal("Open", r.Status));
+        Assert.Equal(new[] { 100, 150, 200 }, AirportDataControl.Runways.Select(r => r.Width).Distinct().OrderBy(w => w));
         AirportDataControl.Log_RunwayGate = true;
 
         MethodInfo sort = typeof(AirportDataControl).GetMethod("Sort_Runway", BindingFlags.NonPublic | BindingFlags.Static);

@@ -168,6 +168,17 @@ public class ServerTests : IClassFixture<WebsiteFixture>
         Assert.Equal(new[] { "Alice Example", "Operations" }, ArticleControl.Records.Select(a => a.Author));
     }
 
+    // A request the site can't read is answered with an EXCEPTION line and no XML: an error with
+    // the site's message.
+    [Fact]
+    public void AnExceptionReplyIsAnErrorWithTheSitesMessage()
+    {
+        CommReturn reply = Communication.SendXMLToURL(App.Settings.URL, "not a request");
+        Assert.True(reply.Error);
+        Assert.StartsWith("EXCEPTION", reply.Error_Message);
+        Assert.Equal(Communication.comerr, reply.Data);
+    }
+
     // The METAR address setting points at the stand-in.
     [Fact]
     public void MetarReportComesFromTheMetarAddress()
