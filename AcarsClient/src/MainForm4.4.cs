@@ -6,7 +6,7 @@ using static galsaRio.Language;
 
 /// <summary>
 /// The members the other parts of MainForm4 call but do not define: the handlers of the library's
-/// events, the UI-thread steps (avm…awv) that ClearFlightData, UpdateFlightTelemetry and
+/// events, the UI-thread steps that ClearFlightData, UpdateFlightTelemetry and
 /// UpdateDistanceProgress queue, and the handlers of Get Flight Data, aircraft Load and chat.
 /// </summary>
 public sealed partial class MainForm4 : Form
@@ -307,7 +307,7 @@ public sealed partial class MainForm4 : Form
     #region UI-thread steps of ClearFlightData
 
     // The flight's text boxes.
-    void avm()
+    void ClearFlightFields()
     {
         foreach (TextBox box in new TextBox[] { speedBox1, speedBox2, speedBox3, speedBox4, speedBox5, speedBox6, speedBox7, speedBox8, speedBox9, speedBox10, speedBox11, speedBox12, speedBox13, speedBox14, speedBox15, speedBox16, speedBox17 })
         {
@@ -318,7 +318,7 @@ public sealed partial class MainForm4 : Form
     }
 
     // The buttons back to "no flight loaded".
-    void avn()
+    void ResetFlightButtons()
     {
         actionButton1.Enabled = false;
         actionButton2.Enabled = true;
@@ -335,7 +335,7 @@ public sealed partial class MainForm4 : Form
     }
 
     // The aircraft, the divert airport and the progress.
-    void avo()
+    void ClearAircraftAndProgress()
     {
         foreach (TextBox box in new TextBox[] { flightInfoBox1, flightInfoBox2, flightInfoBox3, flightInfoBox4, flightInfoBox5, flightInfoBox6, flightInfoBox7, flightInfoBox8, flightInfoBox9, filterBox })
         {
@@ -346,7 +346,7 @@ public sealed partial class MainForm4 : Form
     }
 
     // The boxes Start locked: the route opens again, the rest take the read-only look.
-    void avp()
+    void RelockFlightFields()
     {
         trayCheck.Checked = false;
         speedBox5.ReadOnly = false;
@@ -359,7 +359,7 @@ public sealed partial class MainForm4 : Form
     }
 
     // The flight number is typed by the pilot when searching by flight number.
-    void avq()
+    void UnlockFlightNumber()
     {
         speedBox6.ReadOnly = false;
         speedBox6.BackColor = Color.White;
@@ -371,7 +371,7 @@ public sealed partial class MainForm4 : Form
     #region UI-thread steps of UpdateFlightTelemetry
 
     // Position, aircraft title, fuel at the start.
-    void avr()
+    void ShowPositionAndFuelStart()
     {
         volumeBox1.Text = FS_Handler.Longitude.ToString("0.0000");
         volumeBox2.Text = FS_Handler.Latitude.ToString("0.0000");
@@ -380,23 +380,23 @@ public sealed partial class MainForm4 : Form
     }
 
     // Fuel left in gallons, pounds or kilograms (App.Settings.FuelDisplay 0, 1, 2).
-    void avs()
+    void ShowFuelGallons()
     {
         volumeBox12.Text = FS_Handler.Fuel_On_Board_GAL.ToString("0") + Abbreviations.Gallons;
     }
 
-    void avt()
+    void ShowFuelPounds()
     {
         volumeBox12.Text = FS_Handler.Fuel_On_Board_LBS.ToString("0") + Abbreviations.Pounds;
     }
 
-    void avu()
+    void ShowFuelKilograms()
     {
         volumeBox12.Text = FS_Handler.Fuel_On_Board_KGS.ToString("0") + Abbreviations.Kilograms;
     }
 
     // Altitudes and speeds.
-    void avv()
+    void ShowAltitudesAndSpeeds()
     {
         volumeBox5.Text = FS_Handler.Altitude_Above_SeaLevel_Foot.ToString("0");
         volumeBox6.Text = FS_Handler.Altitude_Above_SeaLevel_Meter.ToString("0");
@@ -408,18 +408,18 @@ public sealed partial class MainForm4 : Form
     }
 
     // The simulator icon blinks once a second while data comes in.
-    void avw()
+    void ShowSimIconOn()
     {
         mapLogo.Image = ImageResources.LoadBitmap26();
     }
 
-    void avx()
+    void ShowSimIconOff()
     {
         mapLogo.Image = ImageResources.LoadBitmap25();
     }
 
     // Weather.
-    void avy()
+    void ShowWeather()
     {
         hourBox1.Text = FS_Handler.Wind_Speed_Knots.ToString("0") + Abbreviations.Knots;
         hourBox2.Text = FS_Handler.Wind_Direction_Magnetic.ToString("0") + Abbreviations.DegreeSymbol;
@@ -427,13 +427,13 @@ public sealed partial class MainForm4 : Form
     }
 
     // Touchdown rate.
-    void avz()
+    void ShowLandingRate()
     {
         volumeBox13.Text = FS_Handler.Speed_LandingRate_FPM.ToString("0") + Abbreviations.FeetPerMinute;
     }
 
     // The states shown as they are.
-    void awa()
+    void ShowAircraftStates()
     {
         optionCheck12.Checked = FS_Handler.Aircraft_IsAirbourne;
         optionCheck2.Checked = FS_Handler.Aircraft_ParkingBrakeIsSet;
@@ -441,94 +441,89 @@ public sealed partial class MainForm4 : Form
         optionCheck15.Checked = FS_Handler.IsInSlewMode;
     }
 
-    void awb()
+    void CheckGearDown()
     {
         optionCheck1.Checked = true;
     }
 
-    void awc()
+    void UncheckGearDown()
     {
         optionCheck1.Checked = false;
     }
 
     // The warnings stay set until RefreshStatusPanel clears them: lights off in flight, landing
     // light on above and off below its altitude.
-    void awd()
+    void FlagNavLightsOff()
     {
         optionCheck16.Checked = true;
     }
 
-    void awe()
+    void FlagBeaconOff()
     {
         optionCheck17.Checked = true;
     }
 
-    void awf()
+    void FlagLandingLightOnHigh()
     {
         optionCheck19.Checked = true;
     }
 
-    void awg()
+    void FlagLandingLightOffLow()
     {
         optionCheck20.Checked = true;
     }
 
-    void awh()
+    void FlagStrobesOff()
     {
         optionCheck18.Checked = true;
     }
 
     // Climb, descent, speed below 10000 ft, hard landing, time acceleration, bank either way.
-    void awi()
+    void FlagClimbRate()
     {
         optionCheck9.Checked = true;
     }
 
-    void awj()
+    void FlagDescentRate()
     {
         optionCheck11.Checked = true;
     }
 
-    void awk()
+    void FlagSpeedBelow10000()
     {
         optionCheck8.Checked = true;
     }
 
-    void awl()
+    void FlagHardLanding()
     {
         optionCheck10.Checked = true;
     }
 
-    void awm()
+    void FlagTimeAcceleration()
     {
         optionCheck14.Checked = true;
     }
 
-    void awn()
-    {
-        optionCheck13.Checked = true;
-    }
-
-    void awo()
+    void FlagBankAngle()
     {
         optionCheck13.Checked = true;
     }
 
     // The simulator's own alerts.
-    void awp()
+    void ShowSimAlerts()
     {
         optionCheck3.Checked = FS_Handler.Alert_Crash;
         optionCheck4.Checked = FS_Handler.Alert_Overspeed;
         optionCheck5.Checked = FS_Handler.Alert_Stall;
     }
 
-    void awq()
+    void FlagMidAirRefuel()
     {
         optionCheck6.Checked = true;
     }
 
     // RefreshStatusPanel: every warning cleared.
-    void awr()
+    void ClearStatusFlags()
     {
         foreach (CheckBox check in new CheckBox[] { optionCheck1, optionCheck2, optionCheck3, optionCheck4, optionCheck5, optionCheck6, optionCheck7, optionCheck8, optionCheck9, optionCheck10,
             optionCheck11, optionCheck12, optionCheck13, optionCheck14, optionCheck15, optionCheck16, optionCheck17, optionCheck18, optionCheck19, optionCheck20 })
@@ -541,23 +536,18 @@ public sealed partial class MainForm4 : Form
 
     #region UI-thread steps of UpdateDistanceProgress
 
-    void aws()
+    void ShowDistanceText()
     {
         progressLabel.Text = ((int)CurrentScheduleControl.Record.DistanceFlown_Miles).ToString() + " / " + progressBar.Maximum.ToString() + Abbreviations.Mile;
     }
 
-    void awt()
+    void ShowDistanceFlown()
     {
         progressBar.Value = (int)CurrentScheduleControl.Record.DistanceFlown_Miles;
     }
 
     // Within two miles of the total, and past it: the bar stays full.
-    void awu()
-    {
-        progressBar.Value = progressBar.Maximum;
-    }
-
-    void awv()
+    void FillProgressBar()
     {
         progressBar.Value = progressBar.Maximum;
     }

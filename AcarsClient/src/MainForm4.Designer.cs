@@ -192,13 +192,13 @@ public sealed partial class MainForm4 : Form
 				return;
 			}
 		}
-		galsaRio.CrossThread.UIThread(this, new Action(this.avm));
-		galsaRio.CrossThread.UIThread(this, new Action(this.avn));
-		galsaRio.CrossThread.UIThread(this, new Action(this.avo));
-		galsaRio.CrossThread.UIThread(this, new Action(this.avp));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ClearFlightFields));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ResetFlightButtons));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ClearAircraftAndProgress));
+		galsaRio.CrossThread.UIThread(this, new Action(this.RelockFlightFields));
 		if (galsaRio.App.Settings.FlightNumberSearch && galsaRio.SiteControlledOptions.SiteOption_SearchBy_FlightNumber)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.avq));
+			galsaRio.CrossThread.UIThread(this, new Action(this.UnlockFlightNumber));
 		}
 		this.RefreshStatusPanel();
 		galsaRio.PirepControl.Reset();
@@ -226,41 +226,41 @@ public sealed partial class MainForm4 : Form
 			this.RefreshStatusPanel();
 		}
 		now = DateTime.Now;
-		galsaRio.CrossThread.UIThread(this, new Action(this.avr));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ShowPositionAndFuelStart));
 		if (galsaRio.App.Settings.FuelDisplay == 0)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.avs));
+			galsaRio.CrossThread.UIThread(this, new Action(this.ShowFuelGallons));
 		}
 		else
 		{
 			if (galsaRio.App.Settings.FuelDisplay == 1)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.avt));
+				galsaRio.CrossThread.UIThread(this, new Action(this.ShowFuelPounds));
 			}
 			else
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.avu));
+				galsaRio.CrossThread.UIThread(this, new Action(this.ShowFuelKilograms));
 			}
 		}
-		galsaRio.CrossThread.UIThread(this, new Action(this.avv));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ShowAltitudesAndSpeeds));
 		if (now.Second % 2 == 0)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.avw));
+			galsaRio.CrossThread.UIThread(this, new Action(this.ShowSimIconOn));
 		}
 		else
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.avx));
+			galsaRio.CrossThread.UIThread(this, new Action(this.ShowSimIconOff));
 		}
-		galsaRio.CrossThread.UIThread(this, new Action(this.avy));
-		galsaRio.CrossThread.UIThread(this, new Action(this.avz));
-		galsaRio.CrossThread.UIThread(this, new Action(this.awa));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ShowWeather));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ShowLandingRate));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ShowAircraftStates));
 		if (galsaRio.FS_Handler.Landing_Gear_Down)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awb));
+			galsaRio.CrossThread.UIThread(this, new Action(this.CheckGearDown));
 		}
 		if (!galsaRio.FS_Handler.Landing_Gear_Down)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awc));
+			galsaRio.CrossThread.UIThread(this, new Action(this.UncheckGearDown));
 		}
 		if (!galsaRio.FS_FlightTime.IsRecording)
 		{
@@ -270,63 +270,63 @@ public sealed partial class MainForm4 : Form
 		{
 			if (!galsaRio.FS_Handler.Lights_Navigation)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awd));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FlagNavLightsOff));
 			}
 			if (!galsaRio.FS_Handler.Lights_Beacon)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awe));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FlagBeaconOff));
 			}
 			if (galsaRio.FS_Handler.Lights_Landing && galsaRio.FS_Handler.Altitude_Above_SeaLevel_Foot > galsaRio.SiteControlledOptions.SiteOption_LandingLight_Altitude + 1000)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awf));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FlagLandingLightOnHigh));
 			}
 			if (!galsaRio.FS_Handler.Lights_Landing && galsaRio.FS_Handler.Altitude_Above_SeaLevel_Foot < galsaRio.SiteControlledOptions.SiteOption_LandingLight_Altitude - 1000)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awg));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FlagLandingLightOffLow));
 			}
 			if (!galsaRio.FS_Handler.Lights_Strobes)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awh));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FlagStrobesOff));
 			}
 		}
 		if (galsaRio.FS_Handler.Speed_Vertical_FPM > 7000)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awi));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagClimbRate));
 		}
 		if (galsaRio.FS_Handler.Speed_Vertical_FPM < -7000)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awj));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagDescentRate));
 		}
 		if (galsaRio.FS_Handler.Speed_IndicatedAirSpeed_Knots > 250 && galsaRio.FS_Handler.Altitude_Above_SeaLevel_Foot < 10000)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awk));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagSpeedBelow10000));
 		}
 		if (galsaRio.FS_Handler.Speed_LandingRate_FPM < -1000d && galsaRio.FlightStatus.HasLanded)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awl));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagHardLanding));
 		}
 		if (galsaRio.SimRateControl.Max > 2)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awm));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagTimeAcceleration));
 		}
 		if (galsaRio.FS_Handler.Aircraft_BankAngle >= 50)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awn));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagBankAngle));
 		}
 		if (galsaRio.FS_Handler.Aircraft_BankAngle <= -50)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awo));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagBankAngle));
 		}
-		galsaRio.CrossThread.UIThread(this, new Action(this.awp));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ShowSimAlerts));
 		if (galsaRio.FuelControl.MidAirTriggered)
 		{
-			galsaRio.CrossThread.UIThread(this, new Action(this.awq));
+			galsaRio.CrossThread.UIThread(this, new Action(this.FlagMidAirRefuel));
 		}
 	}
 
 	private void RefreshStatusPanel()
 	{
-		galsaRio.CrossThread.UIThread(this, new Action(this.awr));
+		galsaRio.CrossThread.UIThread(this, new Action(this.ClearStatusFlags));
 	}
 
 	public void UpdateDistanceProgress()
@@ -337,18 +337,18 @@ public sealed partial class MainForm4 : Form
 			{
 				this.progressBar.Maximum = (int)galsaRio.CurrentScheduleControl.Record.DistanceTotal_Miles;
 			}
-			galsaRio.CrossThread.UIThread(this, new Action(this.aws));
+			galsaRio.CrossThread.UIThread(this, new Action(this.ShowDistanceText));
 			if (galsaRio.CurrentScheduleControl.Record.DistanceFlown_Miles < this.progressBar.Maximum)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awt));
+				galsaRio.CrossThread.UIThread(this, new Action(this.ShowDistanceFlown));
 			}
 			else if (galsaRio.CurrentScheduleControl.Record.DistanceFlown_Miles < this.progressBar.Maximum + 2)
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awu));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FillProgressBar));
 			}
 			else
 			{
-				galsaRio.CrossThread.UIThread(this, new Action(this.awv));
+				galsaRio.CrossThread.UIThread(this, new Action(this.FillProgressBar));
 			}
 		}
 		catch
