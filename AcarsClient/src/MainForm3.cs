@@ -607,7 +607,7 @@ public sealed partial class MainForm3 : Form
             CrossThread.UIThread(this, this.aav);
             if (App.Settings.ViewErrors)
             {
-                MessageBoxHelper.ee(Trans.ConnectionError, @as.Error_Message);
+                MessageBoxHelper.Show(Trans.ConnectionError, @as.Error_Message);
             }
         }
         else
@@ -629,7 +629,7 @@ public sealed partial class MainForm3 : Form
 
         // Both answers lead to the same Acknowledge call, so the dialog only pauses until the user
         // responds. Whatever the user picks, the AFK check is cleared.
-        if (MessageBoxHelper.ee(Trans.AFKCheck, Trans.AFKActivated + StringTable.cho(-1115390866) + Trans.AFKStatement))
+        if (MessageBoxHelper.Show(Trans.AFKCheck, Trans.AFKActivated + StringTable.cho(-1115390866) + Trans.AFKStatement))
         {
             AFKControl.Acknowledge();
         }
@@ -678,7 +678,7 @@ public sealed partial class MainForm3 : Form
     {
         // The question changes when PirepControl.IsReady is true, so the user is warned that a
         // report is ready before leaving. Declining returns with nothing disposed or saved.
-        if (!MessageBoxHelper.ee(Trans.ExitProgram, PirepControl.IsReady ? Trans.ExitPirepReady : Trans.ExitConfirmationQuestion))
+        if (!MessageBoxHelper.Show(Trans.ExitProgram, PirepControl.IsReady ? Trans.ExitPirepReady : Trans.ExitConfirmationQuestion))
         {
             return;
         }
@@ -986,7 +986,7 @@ public sealed partial class MainForm3 : Form
         // match without any error.
         if (this.mainTabs.SelectedTab == this.mainTabs.TabPages[StringTable.cho(-1115394743)])
         {
-            if (!MessageBoxHelper.ee(Trans.Button_Refresh, Trans.Message_DownloadData))
+            if (!MessageBoxHelper.Show(Trans.Button_Refresh, Trans.Message_DownloadData))
             {
                 return;
             }
@@ -1089,7 +1089,7 @@ public sealed partial class MainForm3 : Form
         {
             // If airports fail, the aircraft download is still started, so one failure does not
             // stop the rest of the data load.
-            MessageBoxHelper.ee(Trans.MajorError, Trans.AirportsNotRetrieved);
+            MessageBoxHelper.Show(Trans.MajorError, Trans.AirportsNotRetrieved);
             AircraftControl.GetAll();
         }
 
@@ -1125,7 +1125,7 @@ public sealed partial class MainForm3 : Form
         }
         else
         {
-            MessageBoxHelper.ee(Trans.MajorError, Trans.AircraftNotRetrieved);
+            MessageBoxHelper.Show(Trans.MajorError, Trans.AircraftNotRetrieved);
         }
 
         // This mirrors the airport handler, so the combined step runs no matter which list arrives

@@ -5,7 +5,7 @@ using System.Windows.Forms;
 /// </summary>
 public static class MessageBoxHelper
 {
-    public static bool ee(string title, string message)
+    public static bool Show(string title, string message)
     {
         using (MessageForm form = new MessageForm(message, title))
         {

@@ -230,7 +230,7 @@ public sealed partial class ScheduleForm : Form
             txtSearch.Enabled =
             chkCharterFlight.Enabled = true;
 
-            MessageBoxHelper.ee(App.ApplicationName, uiMessage);
+            MessageBoxHelper.Show(App.ApplicationName, uiMessage);
         });
     }
 
@@ -323,25 +323,25 @@ public sealed partial class ScheduleForm : Form
             // Nothing except the level and type is written until all of them pass.
             if (txtFlightNumber.Text.Trim() == String.Empty)
             {
-                MessageBoxHelper.ee(App.ApplicationName, Trans.EnterFlightNumber);
+                MessageBoxHelper.Show(App.ApplicationName, Trans.EnterFlightNumber);
                 return;
             }
 
             if (txtDepartureIcao.Text.Trim() == String.Empty)
             {
-                MessageBoxHelper.ee(App.ApplicationName, Trans.EnterDepartureAirport);
+                MessageBoxHelper.Show(App.ApplicationName, Trans.EnterDepartureAirport);
                 return;
             }
 
             if (txtArrivalIcao.Text.Trim() == String.Empty)
             {
-                MessageBoxHelper.ee(App.ApplicationName, Trans.EnterArrivalAirport);
+                MessageBoxHelper.Show(App.ApplicationName, Trans.EnterArrivalAirport);
                 return;
             }
 
             if (cboAircraft.SelectedIndex == 0)
             {
-                MessageBoxHelper.ee(App.ApplicationName, Trans.SelectAircraft);
+                MessageBoxHelper.Show(App.ApplicationName, Trans.SelectAircraft);
                 return;
             }
 

@@ -277,9 +277,9 @@ namespace galsaRio
                 SaveSentPirep(tmpSavedFiling ? LoadSavedPirep() : CreatePirepString());
 
                 //Log Final Acars Data
-                cylaVik.SetPirepId(Filed_Pirep_ID);
-                cylaVik.CreatePirepString();
-                cylaVik.SendPirep();
+                KvacPirep.SetPirepId(Filed_Pirep_ID);
+                KvacPirep.CreatePirepString();
+                KvacPirep.SendPirep();
 
                 // Clear the Save Folder
                 RemoveSentPirep();

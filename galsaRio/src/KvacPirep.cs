@@ -7,7 +7,7 @@ namespace galsaRio
 	/// XMLConstants.KVAC_PIREP with the accepted PIREP's id as the tag of the request
 	/// (XMLControl.XmlInterface(cmd, tag)). The reply is not read.
 	/// </summary>
-	public static class cylaVik
+	public static class KvacPirep
 	{
 		private static string _PirepId = string.Empty;
 		private static string _PirepString = string.Empty;
