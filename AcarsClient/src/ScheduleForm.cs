@@ -26,7 +26,7 @@ public sealed partial class ScheduleForm : Form
 
     #region Form Events
 
-    #region jniScheduleForm_Load
+    #region ScheduleForm_Load
 
     private void ScheduleForm_Load(System.Object sender, System.EventArgs e)
     {
@@ -85,7 +85,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jniScheduleForm_Applications
+    #region ApplyPalette
 
     private void ApplyPalette()
     {
@@ -130,7 +130,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jniScheduleForm_LanguageUpdated
+    #region ApplyLanguage
 
     private void ApplyLanguage()
     {
@@ -154,7 +154,7 @@ public sealed partial class ScheduleForm : Form
 
     #region Form Buttons
 
-    #region jniScheduleForm_BtnNextBids_Click
+    #region BtnMyFlightPlan_Click
 
     private void BtnMyFlightPlan_Click(object sender, EventArgs e)
     {
@@ -171,7 +171,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jniScheduleForm_btnSearch_Click
+    #region BtnSearch_Click
 
     private void BtnSearch_Click(object sender, EventArgs e)
     {
@@ -185,7 +185,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jfm_jniScheduleForm_FlightUpdated
+    #region CurrentSchedule_Updated
 
     /// <summary>
     /// This may be raised off the UI thread, which is why the message box is marshalled through
@@ -236,7 +236,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jfm_jniScheduleForm_FlightLoaded
+    #region ShowSchedule
 
     private void ShowSchedule()
     {
@@ -280,7 +280,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jniScheduleForm_Combo_Changed
+    #region CboAircraft_SelectedIndexChanged
 
     private void CboAircraft_SelectedIndexChanged(object sender, EventArgs e)
     {
@@ -306,7 +306,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jniScheduleForm_BtnSave_Click
+    #region BtnSave_Click
 
     private void BtnSave_Click(object sender, EventArgs e)
     {
@@ -376,7 +376,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jniScheduleForm_BtnCancel_Click
+    #region BtnCancel_Click
 
     private void BtnCancel_Click(object sender, EventArgs e)
     {
@@ -391,7 +391,7 @@ public sealed partial class ScheduleForm : Form
 
     #endregion
 
-    #region jfm_jniScheduleForm_ChkCFlight_CheckedChanged
+    #region ChkCharterFlight_CheckedChanged
 
     private void ChkCharterFlight_CheckedChanged(object sender, EventArgs e)
     {
