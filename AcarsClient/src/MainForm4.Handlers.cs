@@ -73,14 +73,14 @@ public sealed partial class MainForm4 : Form
 
 	private void OpenSetupDialog(object sender, EventArgs e)
 	{
-		AboutForm a2 = new AboutForm();
-		a2.ShowDialog();
+		AboutForm aboutForm = new AboutForm();
+		aboutForm.ShowDialog();
 	}
 
 	private void RefreshCredentials(object sender, EventArgs e)
 	{
-		LoginDialog bn2 = new LoginDialog();
-		bn2.ShowDialog();
+		LoginDialog loginDialog = new LoginDialog();
+		loginDialog.ShowDialog();
 		this.altitudeBox1.Text = galsaRio.App.Settings.PilotId;
 		this.altitudeBox2.Text = galsaRio.App.Settings.Password;
 		if (!galsaRio.FS_FlightTime.IsRecording)
@@ -157,30 +157,30 @@ public sealed partial class MainForm4 : Form
 
 	private void OpenDepartureDetails(object sender, EventArgs e)
 	{
-		DetailsForm bg2 = new DetailsForm(this.speedBox14.Text);
-		bg2.Owner = this;
-		bg2.Show();
+		DetailsForm detailsForm = new DetailsForm(this.speedBox14.Text);
+		detailsForm.Owner = this;
+		detailsForm.Show();
 	}
 
 	private void OpenArrivalDetails(object sender, EventArgs e)
 	{
-		DetailsForm bg2 = new DetailsForm(this.speedBox16.Text);
-		bg2.Owner = this;
-		bg2.Show();
+		DetailsForm detailsForm = new DetailsForm(this.speedBox16.Text);
+		detailsForm.Owner = this;
+		detailsForm.Show();
 	}
 
 	private void OpenDepartureMap(object sender, EventArgs e)
 	{
-		ChartForm m2 = new ChartForm(this.speedBox14.Text);
-		m2.Owner = this;
-		m2.Show();
+		ChartForm chartForm = new ChartForm(this.speedBox14.Text);
+		chartForm.Owner = this;
+		chartForm.Show();
 	}
 
 	private void OpenArrivalMap(object sender, EventArgs e)
 	{
-		ChartForm m2 = new ChartForm(this.speedBox16.Text);
-		m2.Owner = this;
-		m2.Show();
+		ChartForm chartForm = new ChartForm(this.speedBox16.Text);
+		chartForm.Owner = this;
+		chartForm.Show();
 	}
 
 	private void ClearFlightData(bool ask)
@@ -402,8 +402,8 @@ public sealed partial class MainForm4 : Form
 
 	private void OpenSettingsDialog(object sender, EventArgs e)
 	{
-		InfoPanelSettingsForm2 o2 = new InfoPanelSettingsForm2();
-		o2.ShowDialog();
+		InfoPanelSettingsForm2 settingsForm = new InfoPanelSettingsForm2();
+		settingsForm.ShowDialog();
 	}
 
 	private void ToggleInfoPanel(object sender, EventArgs e)
@@ -428,8 +428,8 @@ public sealed partial class MainForm4 : Form
 
 	private void OpenPreferences(object sender, EventArgs e)
 	{
-		PreferencesDialog bj2 = new PreferencesDialog();
-		bj2.ShowDialog();
+		PreferencesDialog preferencesDialog = new PreferencesDialog();
+		preferencesDialog.ShowDialog();
 	}
 
 	private void SaveFlightRetention(object sender, EventArgs e)
@@ -459,8 +459,8 @@ public sealed partial class MainForm4 : Form
 	private void OpenChecklistDialog(object sender, EventArgs e)
 	{
 		this.toolsMenuItem4.Enabled = false;
-		ChecklistDialog bh2 = new ChecklistDialog();
-		bh2.ShowDialog();
+		ChecklistDialog checklistDialog = new ChecklistDialog();
+		checklistDialog.ShowDialog();
 		this.toolsMenuItem4.Enabled = true;
 	}
 
@@ -548,8 +548,8 @@ public sealed partial class MainForm4 : Form
 
 	private void OpenAircraftDialog(object sender, EventArgs e)
 	{
-		SoundSettingsForm bv2 = new SoundSettingsForm();
-		bv2.ShowDialog();
+		SoundSettingsForm soundSettingsForm = new SoundSettingsForm();
+		soundSettingsForm.ShowDialog();
 	}
 
 	private void SavePirepFile(object sender, EventArgs e)
