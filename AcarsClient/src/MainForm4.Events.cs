@@ -144,7 +144,7 @@ public sealed partial class MainForm4 : Form
             CurrentScheduleControl.Get(speedBox6.Text.Trim());
             return;
         }
-        CurrentScheduleControl.Get((string)null);
+        CurrentScheduleControl.Get(null);
     }
 
     void UpdateCurrentSchedule(bool data)

@@ -124,7 +124,7 @@ public sealed partial class MainForm4 : Form
 
 	private void HandleFormClosed(object sender, FormClosedEventArgs e)
 	{
-		((galsaRio.SaveBase)galsaRio.Language.Trans).Save();
+		galsaRio.Language.Trans.Save();
 		Application.Exit();
 	}
 
@@ -389,7 +389,7 @@ public sealed partial class MainForm4 : Form
 		this.viewMenuItem2.Checked = true;
 		this.viewMenuItem3.Checked = false;
 		galsaRio.App.Settings.InfoPanel_Selection = 0;
-		((galsaRio.SaveBase)galsaRio.App.Settings).Save();
+		galsaRio.App.Settings.Save();
 	}
 
 	private void SelectInfoPanelTwo(object sender, EventArgs e)
@@ -397,7 +397,7 @@ public sealed partial class MainForm4 : Form
 		this.viewMenuItem2.Checked = false;
 		this.viewMenuItem3.Checked = true;
 		galsaRio.App.Settings.InfoPanel_Selection = 1;
-		((galsaRio.SaveBase)galsaRio.App.Settings).Save();
+		galsaRio.App.Settings.Save();
 	}
 
 	private void OpenSettingsDialog(object sender, EventArgs e)

@@ -166,7 +166,7 @@ public sealed partial class ScheduleForm : Form
         chkCharterFlight.Enabled = false;
 
         // A null key asks for the next booked flight rather than a search by flight number.
-        CurrentScheduleControl.Get((string)null);
+        CurrentScheduleControl.Get(null);
     }
 
     #endregion

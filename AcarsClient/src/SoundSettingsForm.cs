@@ -215,10 +215,10 @@ public sealed class SoundSettingsForm : Form
         InitializeComponent();
         Icon = App.AppIcon;
         Text = Trans.Sound_SettingsTitle;
-        ((SaveBase)formPosition).FileName = StringTable.cho(-1115422522);
+        formPosition.FileName = StringTable.cho(-1115422522);
         // Load returns a new object rather than filling this one, so the result has to be assigned
         // back. Otherwise the saved position would be thrown away.
-        formPosition = (FormPosition)((SaveBase)formPosition).Load();
+        formPosition = (FormPosition)formPosition.Load();
     }
 
     /// <summary>
@@ -2526,7 +2526,7 @@ public sealed class SoundSettingsForm : Form
     private void VolumeControl_VolumeChanged(object sender, EventArgs e)
     {
         App.Settings.Volume = volumeControl.VolumeMediaPlayer * 0.1;
-        ((SaveBase)App.Settings).Save();
+        App.Settings.Save();
     }
 
     /// <summary>
@@ -2536,7 +2536,7 @@ public sealed class SoundSettingsForm : Form
     {
         formPosition.Position_Left = Left;
         formPosition.Position_Top = Top;
-        ((SaveBase)formPosition).Save();
+        formPosition.Save();
     }
 
     private void RefreshVolume()
@@ -2693,7 +2693,7 @@ public sealed class SoundSettingsForm : Form
     /// </summary>
     private void buttonSave_Click(object sender, EventArgs e)
     {
-        ((SaveBase)SoundControl.SoundFile).Save();
+        SoundControl.SoundFile.Save();
         Close();
     }
 
