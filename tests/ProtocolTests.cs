@@ -144,7 +144,7 @@ public class ProtocolTests
     {
         LoadAircraftAndAirports();
 
-        Assert.True((bool)Call(typeof(BidControl), "Set_Highlights", BidReply));
+        Assert.True((bool)Call(typeof(BidControl), "ParseBids", BidReply));
 
         Bid bid = BidControl.Records.Single();
         Assert.Equal(7, bid.ID);
@@ -213,8 +213,8 @@ public class ProtocolTests
     public void ErrorReplyTakesTheErrorPath()
     {
         LoadAircraftAndAirports();
-        Call(typeof(BidControl), "Set_Highlights", BidReply);
-        Assert.False((bool)Call(typeof(BidControl), "Set_Highlights", "-ERROR-"));
+        Call(typeof(BidControl), "ParseBids", BidReply);
+        Assert.False((bool)Call(typeof(BidControl), "ParseBids", "-ERROR-"));
         Assert.Empty(BidControl.Records);
 
         CommReturn reported = null;
@@ -262,13 +262,13 @@ public class ProtocolTests
         try
         {
             LoadAircraftAndAirports();
-            Call(typeof(BidControl), "Set_Highlights", BidReply);
+            Call(typeof(BidControl), "ParseBids", BidReply);
             CurrentScheduleControl.Get(null);
             Assert.True(updated);
             Assert.Equal("VA100", CurrentScheduleControl.Record.FlightNumber);
             Assert.Equal("N101VA", CurrentScheduleControl.Record.Registration);
 
-            Call(typeof(BidControl), "Set_Highlights", "<bids/>");
+            Call(typeof(BidControl), "ParseBids", "<bids/>");
             CurrentScheduleControl.Get(null);
             Assert.False(updated);
             Assert.Equal((int)Schedule.Statuses.NotFound, CurrentScheduleControl.Record.Status);

@@ -90,7 +90,7 @@ namespace galsaRio {
             e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, XMLControl.XmlInterface("article.listatomfeed")).Data;
         }
         private static void bckWorkSetoutArticles_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            bckWorkSetoutArticlesComplete(Set_Highlights((string)e.Result));
+            bckWorkSetoutArticlesComplete(ParseArticles((string)e.Result));
         }
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace galsaRio {
         /// the i-th id goes with the i-th title, name and updated tag. The number of id tags
         /// decides how many articles are made.
         /// </summary>
-        private static bool Set_Highlights(string xml) {
+        private static bool ParseArticles(string xml) {
             Records.Clear();
 
             XmlDocument xDoc = new XmlDocument();

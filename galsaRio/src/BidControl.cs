@@ -93,7 +93,7 @@ namespace galsaRio{
         /// counts as a success.
         /// </summary>
         private static void bckWorkSetout_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-            if (Set_Highlights((string)e.Result)) {
+            if (ParseBids((string)e.Result)) {
                 bckWorkSetoutComplete(true);
             } else {
                 bckWorkSetoutComplete(false);
@@ -205,7 +205,7 @@ namespace galsaRio{
         /// sets the number of records, so a record whose other tags are missing or out of step
         /// takes whatever Check_XML returns for that index.
         /// </summary>
-        private static bool Set_Highlights(string xml) {
+        private static bool ParseBids(string xml) {
             Records.Clear();
 
             XmlDocument xDoc = new XmlDocument();

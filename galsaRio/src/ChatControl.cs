@@ -173,7 +173,7 @@ namespace galsaRio
 
         static void Action_Login_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, xmlstatus("chataction", (string)e.Argument));
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, CreateChatXml("chataction", (string)e.Argument));
         }
 
         static void Action_Login_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -237,7 +237,7 @@ namespace galsaRio
         
         static void Action_Message_DoWork(object sender, DoWorkEventArgs e)
         {
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, xmlstatus("chataction", (string)e.Argument));
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, CreateChatXml("chataction", (string)e.Argument));
         }
 
         static void Action_Message_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -300,7 +300,7 @@ namespace galsaRio
         {
             // No argument is passed to RunWorkerAsync, so the message element in the request is
             // written empty.
-            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, xmlstatus("chatretrieve", (string)e.Argument));
+            e.Result = Communication.SendXMLToURL(App.Settings.URL + App.UrlExtention, CreateChatXml("chatretrieve", (string)e.Argument));
         }
 
         static void Action_GetMessages_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
@@ -374,7 +374,7 @@ namespace galsaRio
         /// Builds the chatmodule request: do and key under auth, pilotid and pilotpass under
         /// params, message and lastid under data.
         /// </summary>
-        private static string  xmlstatus(string status, string message)
+        private static string CreateChatXml(string status, string message)
         {
             MemoryStream mem = new MemoryStream();
             // UTF8Encoding(false) writes no byte-order mark, so the posted text begins directly

@@ -27,10 +27,10 @@ namespace galsaRio
         static LiveUpdateControl()
         {
             Addons = new List<AddonData>();
-            t = new System.Timers.Timer();
-            t.Interval = 1000;
-            t.Elapsed += new ElapsedEventHandler(CountDown_Tick);
-            t.Enabled = true;
+            countDownTimer = new System.Timers.Timer();
+            countDownTimer.Interval = 1000;
+            countDownTimer.Elapsed += new ElapsedEventHandler(CountDown_Tick);
+            countDownTimer.Enabled = true;
         }
         /// <summary>
         /// Seconds between live updates. The default of 120 gives a timer period of 120000 ms.
@@ -52,7 +52,7 @@ namespace galsaRio
             }
         }
 
-        private static System.Timers.Timer t;
+        private static System.Timers.Timer countDownTimer;
         
         private static string time_remaining;
         /// <summary>
@@ -134,7 +134,7 @@ namespace galsaRio
             if (!LoginControl.IsLoggedIn) return;
             // The period is re-read on every tick, so a change to Interval takes effect one tick
             // later.
-            t.Interval = Interval * 1000;
+            countDownTimer.Interval = Interval * 1000;
             Send();
         }
         /// <summary>
