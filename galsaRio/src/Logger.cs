@@ -222,10 +222,6 @@ namespace galsaRio
                     Monitor.Exit(_Dupli);
                 }
             }
-            else
-            {
-                Write1090(type, msg);
-            }
         }
         #endregion
     }
