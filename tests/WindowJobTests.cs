@@ -174,6 +174,8 @@ public class WindowJobTests
                 double miles = Number(imperial[6], Abbreviations.Mile);
                 Assert.InRange(Number(metric[6], Abbreviations.Kilometer), miles * 1.60934 - 0.2, miles * 1.60934 + 0.2);
                 Assert.True(miles > 50);
+                // 41.5N 72.0W to KJFK is 177.0 km on the great circle.
+                Assert.InRange(Number(metric[6], Abbreviations.Kilometer), 176.5, 177.5);
             }
         });
         Simulator.Quit();

@@ -4,7 +4,7 @@ namespace galsaRio
 {
     /// <summary>
     /// Shared geometry, fuel and load helpers; all angles taken in degrees, distances returned in
-    /// nautical miles.
+    /// statute miles.
     /// </summary>
     public static class Calculations
     {
@@ -37,8 +37,8 @@ namespace galsaRio
                 double a = Math.Pow(Math.Sin(dlat / 2.0), 2.0) + Math.Cos(lat1) * Math.Cos(lat2) * Math.Pow(Math.Sin(dlon / 2.0), 2.0);
                 double c = 2.0 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1.0 - a));
 
-                // 3443.92 is the Earth radius in nautical miles, so c in radians becomes nm.
-                Distance = (3443.92 * c);
+                // 3958.76 is the Earth radius in statute miles, so c in radians becomes miles.
+                Distance = (3958.76 * c);
             }
             catch (Exception ex)
             {
