@@ -253,6 +253,22 @@ public class ProtocolTests
         Assert.Equal(logged, LogControl.Records.Count);
     }
 
+    // The window lists the messages while a timer fetch (on another thread) parses the next reply.
+    [Fact]
+    public void PrivateMessagesBeingListedAreNotChangedByTheNextFetch()
+    {
+        PrivateMessageControl.Records.Add(new PrivateMessage { ID = 1 });
+        PrivateMessageControl.Records.Add(new PrivateMessage { ID = 2 });
+        var listing = PrivateMessageControl.Records.GetEnumerator();
+        Assert.True(listing.MoveNext());
+
+        Assert.True((bool)Call(typeof(PrivateMessageControl), "Process_GetAll", "<messages/>"));
+
+        Assert.True(listing.MoveNext());
+        Assert.Equal(2, listing.Current.ID);
+        Assert.Empty(PrivateMessageControl.Records);
+    }
+
     [Fact]
     public void NextBidBecomesTheCurrentScheduleOrNoneIsFound()
     {
@@ -315,7 +331,7 @@ public class ProtocolTests
         };
 
         // At the threshold of 13R at KJFK: facing 130 it is 13R; facing 310 it is the nearest
-        // runway that way, 31R, 1.2 miles off; far from any airport there is none.
+        // runway that way, 31R, 1.4 miles off; far from any airport there is none.
         Assert.Equal("13R/KJFK", landingRunway(40.644497, -73.794600, 130));
         Assert.Equal("31R/KJFK", landingRunway(40.644497, -73.794600, 310));
         Assert.Null(landingRunway(41.0, -72.0, 130));

@@ -16,8 +16,9 @@ namespace galsaRio
     public static class PrivateMessageControl
     {
         /// <summary>
-        /// Replaced wholesale by each fetch that returns a reply: Process_GetAll clears it before
-        /// parsing, so a parse failure leaves it empty rather than stale.
+        /// Replaced wholesale by each fetch that returns a reply: Process_GetAll fills a new list and
+        /// puts it here when done, so a parse failure leaves it empty rather than stale, and a
+        /// reader on another thread never sees it cleared or half filled.
         /// </summary>
         public static List<PrivateMessage> Records;
 
@@ -77,7 +78,7 @@ namespace galsaRio
             }
 
             // A new worker is created on every call, so IsBusy is always false here and
-            // overlapping fetches are not prevented; two fetches can both clear and fill Records.
+            // overlapping fetches are not prevented; each fills its own list for Records.
             BackgroundWorker BackgroundWorker = new BackgroundWorker();
             BackgroundWorker.RunWorkerCompleted += BackgroundWorker_GetAll_RunWorkerCompleted;
             BackgroundWorker.DoWork += BackgroundWorker_GetAll;
@@ -224,12 +225,12 @@ namespace galsaRio
 	    #region xml
 
         /// <summary>
-        /// Clears first so the list always matches the latest reply. On an XML error the list stays
-        /// empty and false is returned.
+        /// Starts from an empty list so Records always matches the latest reply. On an XML error the
+        /// list stays empty and false is returned.
         /// </summary>
         static bool Process_GetAll(string data)
         {
-            Records.Clear();
+            List<PrivateMessage> records = new List<PrivateMessage>();
 
             try
             {
@@ -256,14 +257,16 @@ namespace galsaRio
                     PrivateMessage.Title = Helpers.Check_XML(xmlnode_Title, i);
                     PrivateMessage.To_ID = Helpers.StringInTo_Integer(Helpers.Check_XML(xmlnode_To_ID, i));
 
-                    Records.Add(PrivateMessage);
+                    records.Add(PrivateMessage);
                 }
 
+                Records = records;
                 return true;
             }
             catch (Exception e)
             {
                 Logger.Exception(e.Message);
+                Records = records;
                 return false;
             }
         }
